@@ -1,0 +1,91 @@
+using System;
+using System.Windows.Forms;
+using System.Data.SqlClient;
+using EXPOCANINA_DataStructures;
+using System.Threading;
+using System.Management;
+using System.Net.Sockets;
+using System.Security.Cryptography;
+using EXPOCANINA_DataBaseInterop;
+using System.Web.Services;
+using System.Xml.Serialization;
+using ExpoCanina.Commons;
+using ExpoCanina.Trial;
+namespace ExpoCanina
+{
+    namespace Commons
+    {
+        public static class StaticCommons
+        {
+            /// <summary>
+            /// One TrialLimiter instance, created on first use of this class, is shared by every
+            /// caller in the app domain.
+            /// </summary>
+            public static TrialLimiter Trial = new TrialLimiter();
+            /// <summary>
+            /// Win32 Beep takes frequency in hertz and duration in milliseconds, and returns false
+            /// when the sound cannot be played.
+            /// </summary>
+            [System.Runtime.InteropServices.DllImport("kernel32.dll")]
+            public extern static bool Beep(int frequency, int duration);
+            /// <summary>
+            /// The seed is only the millisecond part of the clock, so it falls between 0 and 999.
+            /// </summary>
+            private static Random Random = new Random(DateTime.Now.Millisecond);
+
+            /// <summary>
+            /// Returns 0 to max minus 1, and 0 when max is 0. A negative max throws
+            /// ArgumentOutOfRangeException.
+            /// </summary>
+            public static int GenerateRandom(int max)
+            {
+                Thread.Sleep(1);
+                return Random.Next(max);
+            }
+        }
+    }
+
+    [Serializable]
+    public class ReportWizardData
+    {
+
+        private EXPOCANINA_DataStructures.Proprietario _Proprietario;
+        private EXPOCANINA_DataStructures.Cane _Cane;
+        private EXPOCANINA_DataStructures.Iscrizione _Iscrizione;
+
+        public Proprietario Proprietario
+        {
+            get { return _Proprietario; }
+            set { _Proprietario = value; }
+        }
+
+        public Cane Cane
+        {
+            get { return _Cane; }
+            set { _Cane = value; }
+        }
+
+        public Iscrizione Iscrizione
+        {
+            get { return _Iscrizione; }
+            set { _Iscrizione = value; }
+        }
+
+
+        public ReportWizardData()
+        {
+        }
+        protected ReportWizardData(ReportWizardData fr)
+        {
+            CopyData(fr);
+        }
+        public ReportWizardData Clone()
+        {
+            return new ReportWizardData(this);
+        }
+        protected void CopyData(ReportWizardData fr)
+        {
+        }
+    }
+
+}
