@@ -466,7 +466,8 @@ namespace EXPOCANINA_DataBaseInterop
         /// <returns>Ring</returns>
         private static Ring GetRing(string ID_Raggruppamento)
         {
-            FillCache();
+            // Only the rings: FillCache would read the groups again, and they read their rings here.
+            if (_Ring == null) _Ring = GetAllRingValues();
             if (_Ring == null) return null;
             foreach (Ring item in _Ring)
             {

@@ -1,0 +1,82 @@
+using System;
+using System.IO;
+using EXPOCANINA_DataBaseInterop;
+using EXPOCANINA_DataStructures;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace ExpoCanina.Tests
+{
+    /// <summary>
+    /// A fresh copy of the DB.mdb that the build made from 003's script, as the program's
+    /// connection string names it, with the handlers' caches emptied.
+    /// </summary>
+    public static class TestDatabase
+    {
+        public static string Fresh()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "expocanina-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string file = Path.Combine(dir, "DB.mdb");
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DB.mdb"), file);
+            Statics.Settings = new Settings();
+            Statics.Settings.ConnectionString = "Provider=Microsoft.Jet.OLEDB.4.0; Data Source=" + file;
+            Statics.Settings.ConnectionFileName = file;
+            CaniHandler.ResetCache();
+            ClassificaHandler.ResetCache();
+            CoppieHandler.ResetCache();
+            GiudiciHandler.ResetCache();
+            GruppiHandler.ResetCache();
+            IscrizioniHandler.ResetCache();
+            ProprietariHandler.ResetCache();
+            RaggruppamentiHandler.ResetCache();
+            RingHandler.ResetCache();
+            return file;
+        }
+    }
+}
+
+namespace ExpoCanina.Tests
+{
+    /// <summary>Owners, dogs and entries written through the handlers, on the script's reference rows.</summary>
+    public static class Sample
+    {
+        public static Proprietario Owner(string id, string nome, string cognome)
+        {
+            Proprietario p = new Proprietario();
+            p.ID = id; p.Nome = nome; p.Cognome = cognome; p.Indirizzo = "Via Roma 1"; p.CAP = "20100";
+            p.Sex = PairQueryHandler.GetSex("M");
+            p.Country = new Country(); p.Country.ID = "IT";
+            p.Region = new Region(); p.Region.ID = "LOM";
+            p.City = new City(); p.City.ID = "MI";
+            p.DataNascita = new DateTime(1970, 5, 1);
+            Assert.True(ProprietariHandler.Insert(p));
+            return p;
+        }
+
+        public static Cane Dog(string id, string nome, Proprietario owner, string razza = "PT")
+        {
+            Cane c = new Cane();
+            c.ID = id; c.Nome = nome; c.Proprietario = owner;
+            c.Razza = PairQueryHandler.GetRazza(razza);
+            c.Sex = PairQueryHandler.GetSex("F");
+            c.DataNascita = new DateTime(2020, 1, 1);
+            Assert.True(CaniHandler.Insert(c));
+            return c;
+        }
+
+        public static Iscrizione Entry(string id, Cane dog, string raggruppamento = "1", string posizione = "NG")
+        {
+            Iscrizione i = new Iscrizione();
+            i.ID = id; i.Cane = dog;
+            i.Raggruppamento = PairQueryHandler.GetRaggruppamento(raggruppamento);
+            i.Categoria = PairQueryHandler.GetCategoria("Libera");
+            i.Giudizio = new Giudizio();
+            i.Posizione = new Posizione(); i.Posizione.ID = posizione;
+            i.Progressivo = IscrizioniHandler.GetNextProgressivo();
+            Assert.True(IscrizioniHandler.Insert(i));
+            return IscrizioniHandler.GetIscrzione(id);
+        }
+    }
+}
