@@ -1,0 +1,232 @@
+// Stand-in for the outside Utilities.TreeListViewCtrl library, which cannot be had: a tree list with
+// columns, items with sub-items (text or an embedded control) and child items, expand and collapse,
+// selection and its change event, with the members that the program calls. It shows its rows for real.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Utilities.TreeListViewCtrl
+{
+    public enum GridLines { None, Horizontal, Vertical, Both }
+
+    public class ContainerListViewColumnHeader : Component
+    {
+        public string Text { get; set; }
+        public int Width { get; set; } = 90;
+        public int DisplayIndex { get; set; }
+        public object Tag { get; set; }
+        public object CustomSortTag { get; set; }
+    }
+
+    public class ContainerListViewSubItem
+    {
+        public ContainerListViewSubItem() { }
+        public ContainerListViewSubItem(int column) { }
+        public string Text { get; set; } = string.Empty;
+        /// <summary>A control shown in the cell in place of the text.</summary>
+        public Control ItemControl { get; set; }
+    }
+
+    public class ContainerListViewItem
+    {
+        public ContainerListViewItem()
+        {
+            SubItems = new List<ContainerListViewSubItem>();
+            Items = new ContainerListViewItemCollection(this);
+        }
+        public object Tag { get; set; }
+        public int Height { get; set; }
+        public Color BackColor { get; set; } = Color.Empty;
+        public string Text
+        {
+            get { return SubItems.Count > 0 ? SubItems[0].Text : string.Empty; }
+            set { if (SubItems.Count == 0) SubItems.Add(new ContainerListViewSubItem()); SubItems[0].Text = value; }
+        }
+        public List<ContainerListViewSubItem> SubItems { get; private set; }
+        public ContainerListViewItemCollection Items { get; private set; }
+        public ContainerListViewItem ParentItem { get; internal set; }
+        internal ContainerListView ListView;
+        public bool IsExpanded { get; private set; }
+        public bool Selected { get { return ListView != null && ListView.SelectedItems.Contains(this); } }
+
+        public void Expand() { IsExpanded = true; if (ListView != null) ListView.Refill(); }
+        public void Collapse() { IsExpanded = false; if (ListView != null) ListView.Refill(); }
+
+        internal void Attach(ContainerListView view)
+        {
+            ListView = view;
+            foreach (ContainerListViewItem child in Items) child.Attach(view);
+        }
+    }
+
+    public class ContainerListViewItemCollection : List<ContainerListViewItem>
+    {
+        private readonly ContainerListViewItem _owner;
+        internal ContainerListView ListView;
+
+        internal ContainerListViewItemCollection(ContainerListViewItem owner) { _owner = owner; }
+
+        public new void Add(ContainerListViewItem item)
+        {
+            base.Add(item);
+            item.ParentItem = _owner;
+            ContainerListView view = _owner != null ? _owner.ListView : ListView;
+            if (view != null) { item.Attach(view); view.Refill(); }
+        }
+
+        public new void Clear()
+        {
+            base.Clear();
+            ContainerListView view = _owner != null ? _owner.ListView : ListView;
+            if (view != null) { view.SelectedItems.Clear(); view.Refill(); }
+        }
+    }
+
+    public class ContainerListViewColumnHeaderCollection : List<ContainerListViewColumnHeader>
+    {
+        internal ContainerListView ListView;
+        public new void AddRange(IEnumerable<ContainerListViewColumnHeader> columns)
+        {
+            base.AddRange(columns);
+            ListView.Refill();
+        }
+    }
+
+    /// <summary>
+    /// The rows are panels under a header: one per item shown (the roots, and the children of
+    /// expanded items), each with a cell per column.
+    /// </summary>
+    public class ContainerListView : Panel
+    {
+        private const int Indent = 14;
+        private readonly Panel _header = new Panel();
+        private readonly Panel _body = new Panel();
+        private readonly List<ContainerListViewItem> _selected = new List<ContainerListViewItem>();
+
+        public ContainerListView()
+        {
+            Items = new ContainerListViewItemCollection(null);
+            Items.ListView = this;
+            Columns = new ContainerListViewColumnHeaderCollection();
+            Columns.ListView = this;
+            BorderStyle = BorderStyle.FixedSingle;
+            BackColor = SystemColors.Window;
+            _header.Dock = DockStyle.Top;
+            _header.Height = 20;
+            _header.BackColor = SystemColors.Control;
+            _body.Dock = DockStyle.Fill;
+            _body.AutoScroll = true;
+            Controls.Add(_body);
+            Controls.Add(_header);
+        }
+
+        public event EventHandler SelectedItemsChanged;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public ContainerListViewColumnHeaderCollection Columns { get; private set; }
+        public ContainerListViewItemCollection Items { get; private set; }
+        public List<ContainerListViewItem> SelectedItems { get { return _selected; } }
+        public GridLines GridLines { get; set; }
+        public int DefaultItemHeight { get; set; } = 18;
+        public bool ShowTreeLines { get; set; }
+        public bool ShowRootTreeLines { get; set; }
+        public bool ShowPlusMinus { get; set; } = true;
+
+        /// <summary>The items as shown, top to bottom.</summary>
+        public List<ContainerListViewItem> VisibleItems()
+        {
+            List<ContainerListViewItem> result = new List<ContainerListViewItem>();
+            AddVisible(Items, result);
+            return result;
+        }
+
+        private static void AddVisible(IEnumerable<ContainerListViewItem> items, List<ContainerListViewItem> result)
+        {
+            foreach (ContainerListViewItem item in items)
+            {
+                result.Add(item);
+                if (item.IsExpanded) AddVisible(item.Items, result);
+            }
+        }
+
+        public void Select(ContainerListViewItem item)
+        {
+            _selected.Clear();
+            if (item != null) _selected.Add(item);
+            Refill();
+            if (SelectedItemsChanged != null) SelectedItemsChanged(this, EventArgs.Empty);
+        }
+
+        internal void Refill()
+        {
+            _header.Controls.Clear();
+            int x = 0;
+            foreach (ContainerListViewColumnHeader column in Columns)
+            {
+                _header.Controls.Add(new Label { Text = column.Text, Left = x, Top = 2, Width = column.Width, Height = 16, BorderStyle = GridLines == GridLines.None ? BorderStyle.None : BorderStyle.FixedSingle });
+                x += column.Width;
+            }
+            _body.SuspendLayout();
+            foreach (Control row in _body.Controls) foreach (Control cell in row.Controls) cell.Parent = null;
+            _body.Controls.Clear();
+            int y = 0;
+            foreach (ContainerListViewItem item in VisibleItems())
+            {
+                Panel row = BuildRow(item);
+                row.Top = y - _body.VerticalScroll.Value;
+                y += row.Height;
+                _body.Controls.Add(row);
+            }
+            _body.ResumeLayout();
+        }
+
+        private Panel BuildRow(ContainerListViewItem item)
+        {
+            int depth = 0;
+            for (ContainerListViewItem p = item.ParentItem; p != null; p = p.ParentItem) depth++;
+            Panel row = new Panel { Left = 0, Height = item.Height > 0 ? item.Height : DefaultItemHeight, Tag = item };
+            row.BackColor = _selected.Contains(item) ? SystemColors.Highlight : item.BackColor.IsEmpty ? SystemColors.Window : item.BackColor;
+            row.BorderStyle = GridLines == GridLines.Both || GridLines == GridLines.Horizontal ? BorderStyle.FixedSingle : BorderStyle.None;
+            int x = 0;
+            for (int c = 0; c < Columns.Count; c++)
+            {
+                int width = Columns[c].Width;
+                ContainerListViewSubItem sub = c < item.SubItems.Count ? item.SubItems[c] : null;
+                Control cell;
+                if (sub != null && sub.ItemControl != null)
+                    cell = sub.ItemControl;
+                else
+                {
+                    string text = sub != null ? sub.Text : string.Empty;
+                    if (c == 0)
+                        text = new string(' ', depth * 2) + (ShowPlusMinus && item.Items.Count > 0 ? (item.IsExpanded ? "- " : "+ ") : "") + text;
+                    Label label = new Label { Text = text, AutoEllipsis = true };
+                    label.ForeColor = _selected.Contains(item) ? SystemColors.HighlightText : SystemColors.WindowText;
+                    label.Click += delegate { OnRowClick(item); };
+                    cell = label;
+                }
+                cell.Left = x + (c == 0 ? depth * Indent : 0);
+                cell.Top = 0;
+                cell.Width = Math.Max(10, width - (c == 0 ? depth * Indent : 0));
+                cell.Height = row.Height - 2;
+                row.Controls.Add(cell);
+                x += width;
+            }
+            row.Width = Math.Max(x, 10);
+            row.Click += delegate { OnRowClick(item); };
+            return row;
+        }
+
+        private void OnRowClick(ContainerListViewItem item)
+        {
+            if (_selected.Contains(item) && item.Items.Count > 0)
+            {
+                if (item.IsExpanded) item.Collapse(); else item.Expand();
+                return;
+            }
+            Select(item);
+        }
+    }
+}
