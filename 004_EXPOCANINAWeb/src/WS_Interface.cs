@@ -1,6 +1,5 @@
 using System;
 using EXPOCANINA_DataStructures;
-using EXPOCANINA_DataStructures.Statics;
 
 namespace EXPOCANINA_Web
 {
@@ -11,6 +10,8 @@ namespace EXPOCANINA_Web
     {
 
         #region Metodi per Utenti
+
+        private static EXPOCANINA_DataStructures.Settings Settings { get { return Statics.Settings; } }
 
         private static WebServiceExpoCanina.WebServiceExpoCanina _ws = new WebServiceExpoCanina.WebServiceExpoCanina();
 
