@@ -7,7 +7,6 @@ using System.Management;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using EXPOCANINA_DataBaseInterop;
-using System.Web.Services;
 using System.Xml.Serialization;
 using ExpoCanina.Commons;
 using ExpoCanina.Trial;
@@ -18,10 +17,10 @@ namespace ExpoCanina
         public static class StaticCommons
         {
             /// <summary>
-            /// One TrialLimiter instance, created on first use of this class, is shared by every
+            /// One TrialManager instance, created on first use of this class, is shared by every
             /// caller in the app domain.
             /// </summary>
-            public static TrialLimiter Trial = new TrialLimiter();
+            public static TrialManager Trial = new TrialManager();
             /// <summary>
             /// Win32 Beep takes frequency in hertz and duration in milliseconds, and returns false
             /// when the sound cannot be played.

@@ -8,9 +8,10 @@ namespace ExpoCanina
 {
     /// <summary>
     /// Shows one WizardPage at a time inside panel_Container. The page on screen is always the
-    /// panel's only child, and every page shares the object exposed by PagesObject.
+    /// panel's only child, and every page shares the object exposed by PagesObject. Its own pages
+    /// are those of the entries (owner, dog, entry); a derived wizard names others in AddPages.
     /// </summary>
-    public class ReportWizardRing : UserControl
+    public class ReportWizard : UserControl
     {
         /// <summary>
         /// The events carry no arguments. The host reads the result from PagesObject.
@@ -117,13 +118,13 @@ namespace ExpoCanina
 
         #endregion
 
-        public ReportWizardRing()
+        public ReportWizard()
         {
             InitializeComponent();
 
             // The backing field is set directly so that InitializePages does not run here. The
             // list therefore stays empty and no page appears until PagesObject is assigned.
-            _PagesObject = new ReportWizardDataRing();
+            _PagesObject = NewPagesObject();
 
             WizardPages = new List<WizardPage>();
 
@@ -155,28 +156,34 @@ namespace ExpoCanina
 
             if (wizardobj != null)
             {
-
-                // Pages are built only for a ReportWizardDataRing. Any other object leaves the
-                // list empty and the panel blank.
-                ReportWizardDataRing wd = wizardobj as ReportWizardDataRing;
-                if (wd != null)
-                {
-                    //prima pagina = FIRST RING PAGE..
-                    AddNewPage(new WizardPage_FirstRing());
-
-                    //seconda pagina = RING PAGE...
-                    AddNewPage(new WizardPage_Ring());
-
-                    //terza pagina =ring Raggruppamento
-                    AddNewPage(new WizardPage_RingRaggruppamento());
-                    AddNewPage(new WizardPage_LastRing());
-
-                }
+                AddPages(wizardobj);
             }
 
             Initialize();
 
         }
+        /// <summary>
+        /// The data object the wizard starts with
+        /// </summary>
+        protected virtual object NewPagesObject()
+        {
+            return new ReportWizardData();
+        }
+
+        /// <summary>
+        /// Pages are built only for a ReportWizardData. Any other object leaves the list empty
+        /// and the panel blank.
+        /// </summary>
+        protected virtual void AddPages(object wizardobj)
+        {
+            if (wizardobj is ReportWizardData)
+            {
+                AddNewPage(new WizardPage_Proprietari());
+                AddNewPage(new WizardPage_Cani());
+                AddNewPage(new WizardPage_Iscrizioni());
+            }
+        }
+
         private void Initialize()
         {
             if (WizardPages.Count > 0)
@@ -209,7 +216,7 @@ namespace ExpoCanina
             // through GetFillingObjectReference receive the new one.
             if (resetpageobject || _PagesObject == null)
             {
-                _PagesObject = new ReportWizardDataRing();
+                _PagesObject = NewPagesObject();
             }
 
             //reset delle pagine

@@ -4,13 +4,10 @@ using System.Windows.Forms;
 
 using System.Collections.Generic;
 
-using EXPO_Library.Database;
 using EXPOCANINA_DataBaseInterop;
 using EXPOCANINA_DataStructures;
-using EXPOCANINA_Utilities;
 
 
-using DatabaseInterop.Utility;
 
 namespace ExpoCanina
 {

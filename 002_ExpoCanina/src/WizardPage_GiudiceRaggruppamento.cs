@@ -5,8 +5,6 @@ namespace ExpoCanina
 	using System.ComponentModel;
 	using System.Drawing;
 	using System.Windows.Forms;
-	using ExpoCanina.Report;
-	using Utilities.ReportGenerator;
 	using System.Drawing.Printing;
 	using Utilities.TreeListViewCtrl;
 	using System.Runtime.InteropServices;

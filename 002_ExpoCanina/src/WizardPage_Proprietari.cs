@@ -8,7 +8,6 @@ using Utilities;
 using Utilities.TreeListViewCtrl;
 
 
-using MainDataBase = EXPOCANINA_DataBaseInterop.EXPODataBaseAdapter;
 
 namespace ExpoCanina
 {

@@ -12,7 +12,7 @@ namespace ExpoCanina {
 	/// <summary>
 	/// Wizard page for selecting a ring.
 	/// </summary>
-	public class WizardPage_Ring : com.cani.utility.Wizard.WizardPage { 
+	public class WizardPage_Ring : WizardPage { 
 	
 		#region Fields
 		private ReportWizardDataRing _ReportWizardData = null;

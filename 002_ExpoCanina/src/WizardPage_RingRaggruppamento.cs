@@ -12,7 +12,7 @@ namespace ExpoCanina
   /// Wizard page that shows the ring from the wizard's shared ReportWizardDataRing in an embedded
   /// editor and keeps a reference to that data across navigation.
   /// </summary>
-  public class WizardPage_RingRaggruppamento : Utilities.BaseWizard.WizardPage
+  public class WizardPage_RingRaggruppamento : WizardPage
   {
     private IContainer components;
 

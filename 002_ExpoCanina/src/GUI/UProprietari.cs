@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using EXPOCANINA_DataStructures;
 using EXPOCANINA_DataBaseInterop;
+using Region = EXPOCANINA_DataStructures.Region;
 using System.Threading;
 
 namespace ExpoCanina.GUI

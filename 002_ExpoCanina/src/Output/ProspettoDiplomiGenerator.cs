@@ -9,10 +9,8 @@ using System.IO;
 using System.Windows.Forms;
 using RTFLibrary;
 using GraphicWizard;
-using Wizard.Reporting;
 using SatelliteResources;
 using ExpoCanina.Trial;
-using Settings = EXPOCANINA_DataStructures.Statics.Settings;
 
 namespace ExpoCanina.Output
 {
@@ -22,6 +20,7 @@ namespace ExpoCanina.Output
     /// </summary>
     public static class ProspettoDiplomiGenerator
     {
+        private static EXPOCANINA_DataStructures.Settings Settings { get { return Statics.Settings; } }
         private static Bitmap _ResourceBmp;
         private static Bitmap _Primo;
         private static Bitmap _Secondo;

@@ -1,0 +1,15 @@
+namespace ExpoCanina
+{
+    /// <summary>
+    /// Finestra dei gruppi
+    /// </summary>
+    public class FormGruppi : FormHost
+    {
+        public GUI.UGruppi uGruppi1 = new GUI.UGruppi();
+
+        public FormGruppi()
+        {
+            Host(uGruppi1, "Gruppi");
+        }
+    }
+}

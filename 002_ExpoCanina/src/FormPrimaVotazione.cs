@@ -1,0 +1,15 @@
+namespace ExpoCanina
+{
+    /// <summary>
+    /// Finestra delle votazioni
+    /// </summary>
+    public class FormPrimaVotazione : FormHost
+    {
+        public GUI.UPrimaVotazione uPrimaVotazione1 = new GUI.UPrimaVotazione();
+
+        public FormPrimaVotazione()
+        {
+            Host(uPrimaVotazione1, "Votazioni");
+        }
+    }
+}
