@@ -15,6 +15,9 @@ namespace ExpoCanina.Tests
     /// </summary>
     public static class Ui
     {
+        /// <summary>The Answering calls under way; only the innermost one answers.</summary>
+        private static readonly List<object> Active = new List<object>();
+
         /// <summary>
         /// Runs the action; each modal form it opens is handed to answer, once, while it is shown.
         /// Returns the title of each form answered, in order.
@@ -25,6 +28,8 @@ namespace ExpoCanina.Tests
             // Only the forms that open while the action runs
             HashSet<Form> handled = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 50 };
+            object token = new object();
+            Active.Add(token);
             DateTime started = DateTime.Now;
             List<string> stuck = new List<string>();
             List<Exception> failures = new List<Exception>();
@@ -40,6 +45,8 @@ namespace ExpoCanina.Tests
                     }
                     return;
                 }
+                if (Active[Active.Count - 1] != token)
+                    return;
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
                     if (form.Visible && form.Modal && form.IsHandleCreated && !handled.Contains(form))
@@ -66,6 +73,7 @@ namespace ExpoCanina.Tests
             {
                 timer.Stop();
                 timer.Dispose();
+                Active.Remove(token);
             }
             if (failures.Count > 0)
                 throw new AggregateException(failures);
@@ -143,6 +151,23 @@ namespace ExpoCanina.Tests
         {
             All(dialog).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = fileName;
             All(dialog).OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+        }
+
+        /// <summary>The page the wizard shows.</summary>
+        public static WizardPage Page(Control wizard)
+        {
+            return (WizardPage)Ui.Find<Panel>(wizard, "panel_Container").Controls[0];
+        }
+
+        public static void Type(Control page, string name, string text)
+        {
+            Ui.Find<TextBox>(page, name).Text = text;
+        }
+
+        /// <summary>Inserts the record typed in the page's editor; it is then selected.</summary>
+        public static void Insert(Control page)
+        {
+            Ui.All(page).OfType<Button>().Single(b => b.Name == "button_Inserisci").PerformClick();
         }
 
         public static bool IsMessageBox(Form form)
