@@ -1,0 +1,166 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EXPOCANINA_DataBaseInterop;
+using EXPOCANINA_DataStructures;
+using ExpoCanina.GraphicWizardUtility;
+using ExpoCanina.Trial;
+using Utilities.TreeListViewCtrl;
+using Xunit;
+
+namespace ExpoCanina.Tests
+{
+    public class PairsTeamsVotesTests
+    {
+        private static void SelectEntries(Control form, params string[] progressivi)
+        {
+            foreach (ListViewItem item in Ui.Find<ListView>(form, "listView_Items").Items)
+                item.Selected = progressivi.Contains(item.Text);
+        }
+
+        /// <summary>Pumps messages until the condition holds (a background job's end).</summary>
+        private static void WaitFor(Func<bool> condition)
+        {
+            DateTime until = DateTime.Now.AddSeconds(20);
+            while (!condition() && DateTime.Now < until)
+                Application.DoEvents();
+            Assert.True(condition());
+        }
+
+        /// <summary>Entries 1 to 5 in the given group, of one owner, and judge Anna Bianchi on group 1.</summary>
+        private static Proprietario Entries(string raggruppamento)
+        {
+            Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
+            for (int i = 1; i <= 5; i++)
+                Sample.Entry("I" + i, Sample.Dog("C" + i, "Cane" + i, owner), raggruppamento);
+            return owner;
+        }
+
+        [Fact]
+        public void TeamsAreMadeAndDeleted()
+        {
+            FormMain main = Ui.StartInTrial();
+            Entries("Gruppi");
+            Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Gruppi), form =>
+            {
+                SelectEntries(form, "1", "2", "3");
+                Ui.Find<Button>(form, "button_Inserisci").PerformClick();
+                Assert.Equal(new[] { "1", "2", "3" }, Ui.Find<ListView>(form, "listView_Items").Items.Cast<ListViewItem>()
+                    .Where(i => i.BackColor == System.Drawing.Color.Red).Select(i => i.Text));
+                ContainerListView teams = Ui.Find<ContainerListView>(form, "containerListView1");
+                Assert.Equal(4, teams.VisibleItems().Count);
+                // an entry already in a team cannot start another one
+                SelectEntries(form, "1");
+                Assert.False(Ui.Find<Button>(form, "button_Inserisci").Enabled);
+                SelectEntries(form, "4", "5");
+                Ui.Find<Button>(form, "button_Inserisci").PerformClick();
+                teams.Select(teams.Items[1]);
+                Ui.Find<Button>(form, "button_Delete").PerformClick();
+                form.Close();
+            });
+            GruppiHandler.ResetCache();
+            Gruppo gruppo = GruppiHandler.GetGruppi().Single();
+            Assert.Equal(new[] { "I1", "I2", "I3" }, gruppo.Iscrizioni.Select(i => i.ID).OrderBy(id => id));
+            main.Close();
+        }
+
+        [Fact]
+        public void PairsAreMadeOfTwoEntriesAndDeleted()
+        {
+            FormMain main = Ui.StartInTrial();
+            Entries("Coppie");
+            Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Coppie), form =>
+            {
+                SelectEntries(form, "1", "2", "3");
+                Ui.Find<Button>(form, "button_Inserisci").PerformClick();
+                Assert.Equal("Selezionare due iscrizioni non ancora in coppia", Ui.Find<Label>(form, "label_Message").Text);
+                SelectEntries(form, "1", "2");
+                Ui.Find<Button>(form, "button_Inserisci").PerformClick();
+                SelectEntries(form, "2", "3");
+                Ui.Find<Button>(form, "button_Inserisci").PerformClick();
+                Assert.Equal("Selezionare due iscrizioni non ancora in coppia", Ui.Find<Label>(form, "label_Message").Text);
+                SelectEntries(form, "3", "4");
+                Ui.Find<Button>(form, "button_Inserisci").PerformClick();
+                ContainerListView pairs = Ui.Find<ContainerListView>(form, "containerListView1");
+                Assert.Equal(new[] { "C1", "", "", "C2", "", "" }, pairs.VisibleItems().Select(i => i.Text));
+                pairs.Select(pairs.Items[1]);
+                Ui.Find<Button>(form, "button_Delete").PerformClick();
+                form.Close();
+            });
+            CoppieHandler.ResetCache();
+            Coppia coppia = CoppieHandler.GetCoppie().Single();
+            Assert.Equal(new[] { "I1", "I2" }, coppia.Iscrizioni.Select(i => i.ID).OrderBy(id => id));
+            Assert.Equal(new[] { "I2" }, CoppieHandler.InCoppiaCon(IscrizioniHandler.GetIscrzione("I1")).Select(i => i.ID).Where(id => id != "I1"));
+            main.Close();
+        }
+
+        [Fact]
+        public void JudgingSheetsAreSavedWithTheTrialMessage()
+        {
+            FormMain main = Ui.StartInTrial();
+            Entries("1");
+            Giudice giudice = new Giudice { ID = "G1", Nome = "Anna", Cognome = "Bianchi" };
+            GiudiciHandler.Insert(giudice);
+            RaggruppamentiHandler.Insert(new RaggruppamentoGiudice { ID = "1", Giudice = giudice });
+            string file = Path.Combine(Path.GetTempPath(), "schede-" + Guid.NewGuid().ToString("N") + ".rtf");
+            List<string> messages = new List<string>();
+            Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Schede), form =>
+            {
+                Assert.Equal(5, Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Count(i => i.Tag is Iscrizione));
+                Ui.Find<TextBox>(form, "textBox1").Text = file;
+                Ui.Answering(Ui.Find<Button>(form, "button_Save").PerformClick, box => { messages.Add(Ui.MessageText(box)); box.Close(); });
+                WaitFor(() => Ui.Find<Label>(form, "label_Text").Text == "Generazione documento completata");
+                form.Close();
+            });
+            Assert.Equal(new[] { "In versione DEMO il nome del cane e del proprietario non saranno impostati" }, messages);
+            string rtf = File.ReadAllText(file);
+            Assert.StartsWith("{\\rtf1", rtf);
+            // the summary table lists the entries; each entry has its own sheet, a picture
+            Assert.Contains("Cane5", rtf);
+            Assert.Equal(5, rtf.Split(new[] { "\\pict" }, StringSplitOptions.None).Length - 1);
+            main.Close();
+        }
+
+        [Fact]
+        public void VotesAreStoredAndShownAgain()
+        {
+            FormMain main = Ui.StartInTrial();
+            Entries("1");
+            Giudice giudice = new Giudice { ID = "G1", Nome = "Anna", Cognome = "Bianchi" };
+            GiudiciHandler.Insert(giudice);
+            RaggruppamentiHandler.Insert(new RaggruppamentoGiudice { ID = "1", Giudice = giudice });
+            Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Votazioni), form =>
+            {
+                List<ContainerListViewItem> rows = Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Where(i => i.Tag is Iscrizione).ToList();
+                string[] positions = { "1", "2", "3" };
+                for (int i = 0; i < 3; i++)
+                {
+                    ComboBox posizione = (ComboBox)rows[i].SubItems[6].ItemControl;
+                    posizione.SelectedItem = posizione.Items.Cast<Posizione>().Single(p => p.ID == positions[i]);
+                    ComboBox giudizio = (ComboBox)rows[i].SubItems[7].ItemControl;
+                    giudizio.SelectedItem = giudizio.Items.Cast<Giudizio>().Single(g => g.ID == "ECC");
+                }
+                ((CheckBox)rows[0].SubItems[10].ItemControl).Checked = true;
+                ((TextBox)rows[0].SubItems[13].ItemControl).Text = "ottima struttura";
+                Ui.Find<Button>(form, "button_Salva").PerformClick();
+                WaitFor(() => Ui.Find<Label>(form, "label_Text").Text == "Salvataggio completato");
+                form.Close();
+            });
+            Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Votazioni), form =>
+            {
+                List<ContainerListViewItem> rows = Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Where(i => i.Tag is Iscrizione).ToList();
+                Assert.Equal(new[] { "1", "2", "3", "NG", "NG" }, rows.Select(r => ((Posizione)((ComboBox)r.SubItems[6].ItemControl).SelectedItem).ID));
+                Assert.True(((CheckBox)rows[0].SubItems[10].ItemControl).Checked);
+                Assert.Equal("ottima struttura", ((TextBox)rows[0].SubItems[13].ItemControl).Text);
+                form.Close();
+            });
+            IscrizioniHandler.ResetCache();
+            Iscrizione first = IscrizioniHandler.GetIscrzioni().Single(i => i.Posizione.ID == "1");
+            Assert.Equal("ECC", first.Giudizio.ID);
+            Assert.Equal("Y", first.CAC);
+            main.Close();
+        }
+    }
+}
