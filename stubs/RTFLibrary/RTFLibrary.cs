@@ -38,8 +38,10 @@ namespace RTFLibrary
 
         internal string FontCode(Font font)
         {
-            int index = _fonts.IndexOf(font.Name);
-            if (index < 0) { _fonts.Add(font.Name); index = _fonts.Count - 1; }
+            // the family the code asks for, not the one this machine substitutes for it
+            string name = string.IsNullOrEmpty(font.OriginalFontName) ? font.Name : font.OriginalFontName;
+            int index = _fonts.IndexOf(name);
+            if (index < 0) { _fonts.Add(name); index = _fonts.Count - 1; }
             return "\\f" + index + "\\fs" + (int)Math.Round(font.SizeInPoints * 2) + (font.Bold ? "\\b" : "\\b0")
                 + (font.Italic ? "\\i" : "\\i0") + (font.Underline ? "\\ul" : "\\ulnone");
         }

@@ -238,7 +238,8 @@ namespace ExpoCanina.Output.GUI
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                if (listView1.SelectedItems[0].Tag is EXPOCANINA_DataStructures.Raggruppamento)
+                // What is saved is the ranking on show, not the item the click has just selected.
+                if (panel_Items.Controls.Count > 0 && panel_Items.Controls[0] is GUI.UClassifica.UClassificaRaggruppamento)
                 {
                     Control[] controlsToRemove = new Control[panel_Items.Controls.Count];
                     int n = 0;
@@ -263,7 +264,7 @@ namespace ExpoCanina.Output.GUI
                 else
                 {
                     // Best in Show controls are saved through their own handler call.
-                    if (listView1.SelectedItems[0].Tag is String)
+                    if (panel_Items.Controls.Count > 0 && panel_Items.Controls[0] is GUI.UClassifica.UClassificaBIS)
                     {
                         Control[] controlsToRemove = new Control[panel_Items.Controls.Count];
                         int n = 0;

@@ -20,7 +20,7 @@ namespace ExpoCanina.Output.GUI.UClassifica
             this.uClassificaImageObject_BIS = new UClassificaImageObject();
             this.SuspendLayout();
             this.uClassificaImageObject_BIS.Location = new Point(3, 3);
-            this.uClassificaImageObject_BIS.Name = "uClassificaImageObject_BIS";
+            this.uClassificaImageObject_BIS.Name = "uClassificaImageObject_BestInShow";
             this.uClassificaImageObject_BIS.Size = new Size(512, 278);
             this.Controls.Add(this.uClassificaImageObject_BIS);
             this.Name = "UClassificaBIS";

@@ -11,7 +11,7 @@ namespace ExpoCanina.Output.GUI.UClassifica
     /// </summary>
     public class UClassificaImageObject : UserControl
     {
-        private Label label_Text;
+        private Label label_Didascalia;
         private PictureBox pictureBox_Image;
         private Button button_Sfoglia;
         private Button button_Rimuovi;
@@ -25,7 +25,7 @@ namespace ExpoCanina.Output.GUI.UClassifica
 
         public void SetText(string text)
         {
-            label_Text.Text = text;
+            label_Didascalia.Text = text;
         }
 
         /// <summary>
@@ -48,7 +48,7 @@ namespace ExpoCanina.Output.GUI.UClassifica
             ImageObject item = new ImageObject();
             item.ID = string.IsNullOrEmpty(_ID) ? "IM" + DateTime.Now.Ticks + Name : _ID;
             item.Picture = new Bitmap(pictureBox_Image.Image);
-            item.Didascalia = label_Text.Text;
+            item.Didascalia = label_Didascalia.Text;
             return item;
         }
 
@@ -82,15 +82,15 @@ namespace ExpoCanina.Output.GUI.UClassifica
 
         private void InitializeComponent()
         {
-            this.label_Text = new Label();
+            this.label_Didascalia = new Label();
             this.pictureBox_Image = new PictureBox();
             this.button_Sfoglia = new Button();
             this.button_Rimuovi = new Button();
             this.openFileDialog1 = new OpenFileDialog();
             this.SuspendLayout();
-            this.label_Text.Location = new Point(3, 3);
-            this.label_Text.Name = "label_Text";
-            this.label_Text.Size = new Size(500, 20);
+            this.label_Didascalia.Location = new Point(3, 3);
+            this.label_Didascalia.Name = "label_Didascalia";
+            this.label_Didascalia.Size = new Size(500, 20);
             this.pictureBox_Image.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.pictureBox_Image.BorderStyle = BorderStyle.FixedSingle;
             this.pictureBox_Image.Location = new Point(3, 26);
@@ -110,7 +110,7 @@ namespace ExpoCanina.Output.GUI.UClassifica
             this.button_Rimuovi.Text = "Rimuovi";
             this.button_Rimuovi.Click += new EventHandler(this.button_Rimuovi_Click);
             this.openFileDialog1.Filter = "Immagini|*.jpg;*.jpeg;*.png;*.bmp;*.gif|Tutti i file|*.*";
-            this.Controls.AddRange(new Control[] { this.label_Text, this.pictureBox_Image, this.button_Sfoglia, this.button_Rimuovi });
+            this.Controls.AddRange(new Control[] { this.label_Didascalia, this.pictureBox_Image, this.button_Sfoglia, this.button_Rimuovi });
             this.Name = "UClassificaImageObject";
             this.Size = new Size(512, 278);
             this.ResumeLayout(false);
