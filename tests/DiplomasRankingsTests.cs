@@ -30,9 +30,7 @@ namespace ExpoCanina.Tests
             Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
             for (int i = 0; i < positions.Length; i++)
                 Sample.Entry("I" + (i + 1), Sample.Dog("C" + (i + 1), "Cane" + (i + 1), owner), "1", positions[i]);
-            Giudice giudice = new Giudice { ID = "G1", Nome = "Anna", Cognome = "Bianchi" };
-            GiudiciHandler.Insert(giudice);
-            RaggruppamentiHandler.Insert(new RaggruppamentoGiudice { ID = "1", Giudice = giudice });
+            Sample.Judge("G1", "Anna", "Bianchi", "1");
         }
 
         /// <summary>The medal colours drawn at the first two medal places of a diploma.</summary>

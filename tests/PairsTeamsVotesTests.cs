@@ -101,9 +101,7 @@ namespace ExpoCanina.Tests
         {
             FormMain main = Ui.StartInTrial();
             Entries("1");
-            Giudice giudice = new Giudice { ID = "G1", Nome = "Anna", Cognome = "Bianchi" };
-            GiudiciHandler.Insert(giudice);
-            RaggruppamentiHandler.Insert(new RaggruppamentoGiudice { ID = "1", Giudice = giudice });
+            Sample.Judge("G1", "Anna", "Bianchi", "1");
             string file = Path.Combine(Path.GetTempPath(), "schede-" + Guid.NewGuid().ToString("N") + ".rtf");
             List<string> messages = new List<string>();
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Schede), form =>
@@ -128,9 +126,7 @@ namespace ExpoCanina.Tests
         {
             FormMain main = Ui.StartInTrial();
             Entries("1");
-            Giudice giudice = new Giudice { ID = "G1", Nome = "Anna", Cognome = "Bianchi" };
-            GiudiciHandler.Insert(giudice);
-            RaggruppamentiHandler.Insert(new RaggruppamentoGiudice { ID = "1", Giudice = giudice });
+            Sample.Judge("G1", "Anna", "Bianchi", "1");
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Votazioni), form =>
             {
                 List<ContainerListViewItem> rows = Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Where(i => i.Tag is Iscrizione).ToList();

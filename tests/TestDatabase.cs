@@ -66,6 +66,16 @@ namespace ExpoCanina.Tests
             return c;
         }
 
+        /// <summary>A judge, given the groups.</summary>
+        public static Giudice Judge(string id, string nome, string cognome, params string[] raggruppamenti)
+        {
+            Giudice giudice = new Giudice { ID = id, Nome = nome, Cognome = cognome };
+            Assert.True(GiudiciHandler.Insert(giudice));
+            foreach (string raggruppamento in raggruppamenti)
+                Assert.True(RaggruppamentiHandler.Insert(new RaggruppamentoGiudice { ID = raggruppamento, Giudice = giudice }));
+            return giudice;
+        }
+
         public static Iscrizione Entry(string id, Cane dog, string raggruppamento = "1", string posizione = "NG")
         {
             Iscrizione i = new Iscrizione();

@@ -7,6 +7,7 @@ using System.Management;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using EXPOCANINA_DataBaseInterop;
+using System.Web.Services;
 using System.Xml.Serialization;
 using ExpoCanina.Commons;
 using ExpoCanina.Trial;

@@ -9,22 +9,11 @@ namespace ExpoCanina.GraphicWizardUtility
     /// </summary>
     internal static class ResourceGraphicWizard
     {
-        private static Bitmap Blank(int width, int height, Color color)
-        {
-            Bitmap bmp = new Bitmap(width, height);
-            using (Graphics g = Graphics.FromImage(bmp))
-            {
-                g.Clear(color);
-                g.DrawRectangle(Pens.SteelBlue, 0, 0, width - 1, height - 1);
-            }
-            return bmp;
-        }
+        private static Bitmap Normal { get { return SatelliteResources.ResourcesGetter.Blank(120, 120, Color.AliceBlue); } }
+        private static Bitmap Disabled { get { return SatelliteResources.ResourcesGetter.Blank(120, 120, Color.Gainsboro); } }
+        private static Bitmap Over { get { return SatelliteResources.ResourcesGetter.Blank(120, 120, Color.LightSkyBlue); } }
 
-        private static Bitmap Normal { get { return Blank(120, 120, Color.AliceBlue); } }
-        private static Bitmap Disabled { get { return Blank(120, 120, Color.Gainsboro); } }
-        private static Bitmap Over { get { return Blank(120, 120, Color.LightSkyBlue); } }
-
-        internal static Bitmap Sfondo { get { return Blank(1006, 623, Color.White); } }
+        internal static Bitmap Sfondo { get { return SatelliteResources.ResourcesGetter.Blank(1006, 623, Color.White); } }
         internal static Bitmap _1 { get { return Normal; } }
         internal static Bitmap _1d { get { return Disabled; } }
         internal static Bitmap _1s { get { return Over; } }

@@ -8,7 +8,7 @@ namespace SatelliteResources
     /// </summary>
     public static class ResourcesGetter
     {
-        private static Bitmap Blank(int width, int height, Color color)
+        internal static Bitmap Blank(int width, int height, Color color)
         {
             Bitmap bmp = new Bitmap(width, height);
             using (Graphics g = Graphics.FromImage(bmp))
