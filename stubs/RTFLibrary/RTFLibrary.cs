@@ -12,7 +12,7 @@ namespace RTFLibrary
 {
     public enum WordDocumentFormat { A4 }
 
-    public enum WordTextAlign { Left, Center, Right, Justified }
+    public enum WordTextAlign { Left, Center }
 
     public class WordDocument
     {
@@ -56,13 +56,7 @@ namespace RTFLibrary
 
         internal static string AlignCode(WordTextAlign align)
         {
-            switch (align)
-            {
-                case WordTextAlign.Center: return "\\qc";
-                case WordTextAlign.Right: return "\\qr";
-                case WordTextAlign.Justified: return "\\qj";
-                default: return "\\ql";
-            }
+            return align == WordTextAlign.Center ? "\\qc" : "\\ql";
         }
 
         internal static string Escape(string text)

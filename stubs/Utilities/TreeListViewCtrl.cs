@@ -49,7 +49,6 @@ namespace Utilities.TreeListViewCtrl
         public ContainerListViewItem ParentItem { get; internal set; }
         internal ContainerListView ListView;
         public bool IsExpanded { get; private set; }
-        public bool Selected { get { return ListView != null && ListView.SelectedItems.Contains(this); } }
 
         public void Expand() { IsExpanded = true; if (ListView != null) ListView.Refill(); }
         public void Collapse() { IsExpanded = false; if (ListView != null) ListView.Refill(); }
