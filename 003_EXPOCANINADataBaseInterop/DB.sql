@@ -14,21 +14,24 @@ CREATE TABLE Posizioni (ID_Posizione TEXT PRIMARY KEY, NomePosizione TEXT, Valor
 
 CREATE TABLE Proprietari (ID_Proprietario TEXT PRIMARY KEY, Nome TEXT, Cognome TEXT, Indirizzo TEXT, CAP TEXT,
     Sex_ID TEXT, City_ID TEXT, Region_ID TEXT, Country_ID TEXT, Notes TEXT, DataNascita TEXT, Email TEXT);
-CREATE TABLE Cani (ID_Cane TEXT PRIMARY KEY, Nome TEXT, ID_Razza TEXT, ID_Proprietario TEXT, ID_Sex TEXT,
+CREATE TABLE Cani (ID_Cane TEXT PRIMARY KEY, Nome TEXT, ID_Razza TEXT,
+    ID_Proprietario TEXT REFERENCES Proprietari ON DELETE CASCADE, ID_Sex TEXT,
     DataNascita TEXT, Tatuaggio TEXT, MicroChip TEXT, LOI TEXT);
-CREATE TABLE Iscrizioni (ID_Iscrizione TEXT PRIMARY KEY, ID_Cane TEXT, ID_Raggruppamento TEXT, ID_Categoria TEXT,
-    Note TEXT, ID_Giudizio TEXT, ID_Posizione TEXT, RINGONORE TEXT, CACIB TEXT, CACIBRIS TEXT, CAC TEXT,
-    CACRIS TEXT, BOB TEXT, Giudizio TEXT, Progressivo TEXT);
+CREATE TABLE Iscrizioni (ID_Iscrizione TEXT PRIMARY KEY, ID_Cane TEXT REFERENCES Cani ON DELETE CASCADE,
+    ID_Raggruppamento TEXT, ID_Categoria TEXT, Note TEXT, ID_Giudizio TEXT, ID_Posizione TEXT, RINGONORE TEXT,
+    CACIB TEXT, CACIBRIS TEXT, CAC TEXT, CACRIS TEXT, BOB TEXT, Giudizio TEXT, Progressivo TEXT);
 CREATE TABLE Giudici (ID_Giudice TEXT PRIMARY KEY, Nome TEXT, Cognome TEXT);
-CREATE TABLE Gruppo_Giudice (ID_Raggruppamento TEXT, ID_Giudice TEXT);
+CREATE TABLE Gruppo_Giudice (ID_Raggruppamento TEXT, ID_Giudice TEXT REFERENCES Giudici ON DELETE CASCADE);
 CREATE TABLE Ring (ID TEXT PRIMARY KEY, Ring TEXT);
-CREATE TABLE Ring_Raggruppamenti (ID_Ring TEXT, ID_Raggruppamento TEXT);
-CREATE TABLE Coppie (ID_Coppia TEXT, ID_Iscrizione TEXT);
-CREATE TABLE Gruppi (ID_Gruppo TEXT, ID_Iscrizione TEXT);
+CREATE TABLE Ring_Raggruppamenti (ID_Ring TEXT REFERENCES Ring ON DELETE CASCADE, ID_Raggruppamento TEXT);
+CREATE TABLE Coppie (ID_Coppia TEXT, ID_Iscrizione TEXT REFERENCES Iscrizioni ON DELETE CASCADE);
+CREATE TABLE Gruppi (ID_Gruppo TEXT, ID_Iscrizione TEXT REFERENCES Iscrizioni ON DELETE CASCADE);
 CREATE TABLE Immagini_Classifica (ID_Immagine TEXT PRIMARY KEY, ImageObject TEXT);
-CREATE TABLE Immagini_Iscrizioni (ID_Immagine TEXT, ID_Iscrizione TEXT);
-CREATE TABLE Immagini_BIS (ID_Immagine TEXT, ID_Iscrizione TEXT);
-CREATE TABLE Immagini_Gruppi (ID_Immagine TEXT, ID_Gruppo TEXT);
+CREATE TABLE Immagini_Iscrizioni (ID_Immagine TEXT REFERENCES Immagini_Classifica ON DELETE CASCADE,
+    ID_Iscrizione TEXT REFERENCES Iscrizioni ON DELETE CASCADE);
+CREATE TABLE Immagini_BIS (ID_Immagine TEXT REFERENCES Immagini_Classifica ON DELETE CASCADE,
+    ID_Iscrizione TEXT REFERENCES Iscrizioni ON DELETE CASCADE);
+CREATE TABLE Immagini_Gruppi (ID_Immagine TEXT REFERENCES Immagini_Classifica ON DELETE CASCADE, ID_Gruppo TEXT);
 
 INSERT INTO Nations VALUES ('IT', 'Italia');
 INSERT INTO Regions VALUES ('LOM', 'Lombardia', 'IT'), ('LAZ', 'Lazio', 'IT'), ('PIE', 'Piemonte', 'IT');

@@ -77,6 +77,24 @@ namespace ExpoCanina.Tests
         }
 
         [Fact]
+        public void DeletingARecordTakesTheRowsThatNameIt()
+        {
+            Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
+            Iscrizione[] entries = { Sample.Entry("I1", Sample.Dog("C1", "A", owner), "Coppie"), Sample.Entry("I2", Sample.Dog("C2", "B", owner), "Coppie") };
+            Assert.True(CoppieHandler.Insert(new Coppia { ID = "new", Iscrizioni = entries.ToList() }));
+            Assert.True(GruppiHandler.Insert(new Gruppo { ID = "new", Iscrizioni = entries.ToList() }));
+            Assert.True(ClassificaHandler.InsertBIS(entries[0], new ImageObject { ID = "IMG1", Picture = new Bitmap(4, 4) }));
+            Assert.True(GiudiciHandler.Delete(Sample.Judge("G1", "Anna", "Bianchi", "1", "2")));
+            Ring ring = new Ring { ID = "R1", Nome = "Ring A" };
+            Assert.True(RingHandler.Insert(ring));
+            Assert.True(RingHandler.InsertRing_Raggruppamento("R1", "3"));
+            Assert.True(RingHandler.Delete(ring));
+            Assert.True(ProprietariHandler.Delete(owner));
+            foreach (string table in new[] { "Cani", "Iscrizioni", "Coppie", "Gruppi", "Immagini_BIS", "Gruppo_Giudice", "Ring_Raggruppamenti" })
+                Assert.Equal(0, TestDatabase.Rows(table));
+        }
+
+        [Fact]
         public void ModifyOfSomethingNotStoredIsRefused()
         {
             Cane c = new Cane(); c.ID = "none";

@@ -91,6 +91,7 @@ namespace ExpoCanina.Tests
                 Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_1R").LoadFile(picture);
                 Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_2R").LoadFile(picture);
                 Ui.Find<Button>(form, "button_SaveGUI").PerformClick();
+                Ui.Find<Button>(form, "button_SaveGUI").PerformClick();
                 choose(form, 0);
                 Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_BestInShow").LoadFile(picture);
                 choose(form, 2);
@@ -118,6 +119,9 @@ namespace ExpoCanina.Tests
             Assert.Contains("Primo: 3 - Cane3", rtf.Substring(rtf.IndexOf("Raggruppamento Gruppo 2")));
             Assert.DoesNotContain("Raggruppamento Gruppo 3", rtf);
             Assert.Equal(3, RtfReader.Pictures(rtf).Count(p => p.GetPixel(5, 5).ToArgb() == Color.Teal.ToArgb()));
+            // each save replaced the pictures, and their links went with them
+            Assert.Equal(2, TestDatabase.Rows("Immagini_Iscrizioni"));
+            Assert.Equal(1, TestDatabase.Rows("Immagini_BIS"));
             main.Close();
         }
     }

@@ -89,6 +89,8 @@ namespace ExpoCanina.Tests
             item.Primo = Sample.Entry("I1", Sample.Dog("C1", "Fido", owner), "1", "1R");
             item.PicturePrimo = new ImageObject { ID = "IMG1", Picture = new Bitmap(4, 4) };
             Assert.True(ClassificaHandler.SetClassificaItem(item));
+            Iscrizione[] pair = { Sample.Entry("I2", Sample.Dog("C2", "Ada", owner), "Coppie"), Sample.Entry("I3", Sample.Dog("C3", "Bea", owner), "Coppie") };
+            Assert.True(CoppieHandler.Insert(new Coppia { ID = "new", Iscrizioni = pair.ToList() }));
 
             List<string> seen = Ui.Answering(Ui.Menu(main, "Cancella dati Mostra").PerformClick,
                 form => Ui.Click(form, form.Text == "Conferma cancellazione" ? "Yes" : "OK"));
@@ -96,6 +98,13 @@ namespace ExpoCanina.Tests
             Assert.Empty(IscrizioniHandler.GetIscrzioni());
             Assert.Empty(ClassificaHandler.GetImageObjects());
             Assert.Single(ProprietariHandler.GetProprietari());
+            // the pairs and the pictures' links went with their entries
+            Assert.Equal(0, TestDatabase.Rows("Immagini_Iscrizioni"));
+            Ui.Answering(() => Ui.Element(main, GraphicWizardUtility.GraphicWizardElements.Coppie), form =>
+            {
+                Assert.Empty(Ui.Find<Utilities.TreeListViewCtrl.ContainerListView>(form, "containerListView1").Items);
+                form.Close();
+            });
             main.Close();
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using EXPOCANINA_DataBaseInterop;
 using EXPOCANINA_DataStructures;
+using Mono.Data.Sqlite;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -33,6 +34,16 @@ namespace ExpoCanina.Tests
             RaggruppamentiHandler.ResetCache();
             RingHandler.ResetCache();
             return file;
+        }
+
+        /// <summary>The number of rows of a table of the database in use.</summary>
+        public static long Rows(string table)
+        {
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Statics.Settings.ConnectionFileName.Replace('\\', '/')))
+            {
+                connection.Open();
+                return (long)new SqliteCommand("SELECT COUNT(*) FROM [" + table + "]", connection).ExecuteScalar();
+            }
         }
     }
 }

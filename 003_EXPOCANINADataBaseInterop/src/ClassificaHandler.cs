@@ -381,8 +381,8 @@ namespace EXPOCANINA_DataBaseInterop
 
         #region Delete
         /// <summary>
-        /// Removes only the picture row. Link rows in Immagini_Iscrizioni, Immagini_BIS and
-        /// Immagini_Gruppi are not touched.
+        /// Removes the picture row; the database's relationships remove its link rows in
+        /// Immagini_Iscrizioni, Immagini_BIS and Immagini_Gruppi.
         /// </summary>
         public static bool Delete(ImageObject item)
         {
@@ -423,8 +423,7 @@ namespace EXPOCANINA_DataBaseInterop
         }
 
         /// <summary>
-        /// Empties Immagini_Classifica only; the link tables keep their rows, so later lookups can
-        /// return IDs that no longer resolve to a picture.
+        /// Empties Immagini_Classifica; the database's relationships empty the link tables with it.
         /// </summary>
         public static bool DeleteAll()
         {
@@ -864,8 +863,8 @@ namespace EXPOCANINA_DataBaseInterop
             {
                 ImageObject obj = new ImageObject();
                 obj.ID = ID_Immagine_Raggruppamenti;
-                // Delete removes only the Immagini_Classifica row; the Immagini_Gruppi link row
-                // keeps pointing to the removed image ID.
+                // Delete removes the Immagini_Classifica row and, through the relationship, its
+                // Immagini_Gruppi link row.
                 result = Delete(obj);
             }
 

@@ -273,8 +273,7 @@ namespace EXPOCANINA_DataBaseInterop
         }
 
         /// <summary>
-        /// Removes only the Ring row. Any Ring_Raggruppamenti rows that point at this ID are left
-        /// as they are.
+        /// Removes the Ring row; the database's relationship removes its Ring_Raggruppamenti rows.
         /// </summary>
         public static bool Delete(Ring item)
         {

@@ -33,7 +33,13 @@ namespace System.Data.OleDb
 
         public void Open()
         {
-            try { Inner.Open(); }
+            try
+            {
+                Inner.Open();
+                // Jet cascades the deletes along the database's relationships; SQLite does so only
+                // with its foreign keys on, which it leaves off on each new connection.
+                new SqliteCommand("PRAGMA foreign_keys = ON", Inner).ExecuteNonQuery();
+            }
             catch (SqliteException e) { throw new OleDbException(e.Message, e); }
         }
 
