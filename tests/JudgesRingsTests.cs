@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -29,6 +30,9 @@ namespace ExpoCanina.Tests
             {
                 Select(Ui.Page(wizard), RaggruppamentiHandler.GetRaggruppamento(group).Nome);
                 Ui.Find<Button>(Ui.Page(wizard), "button_Inserisci").PerformClick();
+                // the group is now the chosen record's: red, and it cannot be given again
+                Assert.Equal(Color.Red, Ui.Find<ListView>(Ui.Page(wizard), "listView_Items").SelectedItems[0].BackColor);
+                Assert.False(Ui.Find<Button>(Ui.Page(wizard), "button_Inserisci").Enabled);
             }
             Ui.Find<Button>(wizard, "button_Previous").PerformClick();
         }
@@ -63,6 +67,11 @@ namespace ExpoCanina.Tests
                 Ui.Find<Button>(wizard, "button_Next").PerformClick();
                 AssignGroups(wizard, "Anna", "1", "2");
                 AssignGroups(wizard, "Carlo", "3", "9");
+                // a judge added after the groups page was shown
+                Ui.Type(Ui.Page(wizard), "textBox_Nome", "Dario");
+                Ui.Type(Ui.Page(wizard), "textBox_Cognome", "Neri");
+                Ui.Insert(Ui.Page(wizard));
+                AssignGroups(wizard, "Dario", "4");
                 Ui.Find<Button>(wizard, "button_Next").PerformClick();
                 Ui.Find<Button>(wizard, "button_Next").PerformClick();
                 Assert.True(Ui.Find<Button>(wizard, "button_Finish").Enabled);
@@ -70,7 +79,7 @@ namespace ExpoCanina.Tests
             });
             RaggruppamentiHandler.ResetCache();
             Dictionary<string, string> assigned = RaggruppamentiHandler.GetAllRaggruppamentiGiudiceValues().ToDictionary(r => r.ID, r => r.Giudice.Nome);
-            Assert.Equal(new Dictionary<string, string> { { "1", "Anna" }, { "2", "Anna" }, { "3", "Carlo" }, { "9", "Carlo" } }, assigned);
+            Assert.Equal(new Dictionary<string, string> { { "1", "Anna" }, { "2", "Anna" }, { "3", "Carlo" }, { "4", "Dario" }, { "9", "Carlo" } }, assigned);
             main.Close();
         }
 

@@ -48,6 +48,8 @@ namespace ExpoCanina.GUI
         {
             listView_Items.Items.Clear();
 
+            EXPOCANINA_DataBaseInterop.RaggruppamentiHandler.ResetCache();
+
             List<EXPOCANINA_DataStructures.RaggruppamentoGiudice> List =
                 EXPOCANINA_DataBaseInterop.RaggruppamentiHandler.GetAllRaggruppamentiGiudiceValuesPlusNonAssegnati();
             if (List != null)
