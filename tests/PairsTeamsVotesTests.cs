@@ -142,6 +142,10 @@ namespace ExpoCanina.Tests
                 ((TextBox)rows[0].SubItems[13].ItemControl).Text = "ottima struttura";
                 Ui.Find<Button>(form, "button_Salva").PerformClick();
                 WaitFor(() => Ui.Find<Label>(form, "label_Text").Text == "Salvataggio completato");
+                // each entry's row shows that it was saved
+                List<Panel> shown = Ui.All(form).OfType<Panel>().Where(p => (p.Tag as ContainerListViewItem)?.Tag is Iscrizione).ToList();
+                Assert.Equal(5, shown.Count);
+                Assert.All(shown, row => Assert.Equal(System.Drawing.Color.LightGreen, row.BackColor));
                 form.Close();
             });
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Votazioni), form =>

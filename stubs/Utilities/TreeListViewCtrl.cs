@@ -1,6 +1,7 @@
 // Stand-in for the outside Utilities.TreeListViewCtrl library, which cannot be had: a tree list with
 // columns, items with sub-items (text or an embedded control) and child items, expand and collapse,
-// selection and its change event, with the members that the program calls. It shows its rows for real.
+// selection and its change event, with the members that the program calls. It shows its rows for real,
+// built once for each batch of changes.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -38,7 +39,12 @@ namespace Utilities.TreeListViewCtrl
         }
         public object Tag { get; set; }
         public int Height { get; set; }
-        public Color BackColor { get; set; } = Color.Empty;
+        private Color _backColor = Color.Empty;
+        public Color BackColor
+        {
+            get { return _backColor; }
+            set { _backColor = value; if (ListView != null) ListView.ShowColours(this); }
+        }
         public string Text
         {
             get { return SubItems.Count > 0 ? SubItems[0].Text : string.Empty; }
@@ -103,6 +109,8 @@ namespace Utilities.TreeListViewCtrl
         private readonly Panel _header = new Panel();
         private readonly Panel _body = new Panel();
         private readonly List<ContainerListViewItem> _selected = new List<ContainerListViewItem>();
+        private readonly Dictionary<ContainerListViewItem, Panel> _rows = new Dictionary<ContainerListViewItem, Panel>();
+        private bool _refillPending;
 
         public ContainerListView()
         {
@@ -152,14 +160,45 @@ namespace Utilities.TreeListViewCtrl
 
         public void Select(ContainerListViewItem item)
         {
+            List<ContainerListViewItem> before = new List<ContainerListViewItem>(_selected);
             _selected.Clear();
             if (item != null) _selected.Add(item);
-            Refill();
+            foreach (ContainerListViewItem changed in before) ShowColours(changed);
+            if (item != null) ShowColours(item);
             if (SelectedItemsChanged != null) SelectedItemsChanged(this, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// The rows are built again once for all the changes made before the message loop runs
+        /// (adding a whole tree, expanding), not once for each change.
+        /// </summary>
         internal void Refill()
         {
+            if (_refillPending) return;
+            _refillPending = true;
+            if (IsHandleCreated) BeginInvoke((MethodInvoker)Rebuild);
+        }
+
+        protected override void OnHandleCreated(EventArgs e)
+        {
+            base.OnHandleCreated(e);
+            if (_refillPending) BeginInvoke((MethodInvoker)Rebuild);
+        }
+
+        /// <summary>Shows the item's colours, or the selection's, on its row.</summary>
+        internal void ShowColours(ContainerListViewItem item)
+        {
+            Panel row;
+            if (!_rows.TryGetValue(item, out row)) return;
+            bool selected = _selected.Contains(item);
+            row.BackColor = selected ? SystemColors.Highlight : item.BackColor.IsEmpty ? SystemColors.Window : item.BackColor;
+            row.ForeColor = selected ? SystemColors.HighlightText : SystemColors.WindowText;
+        }
+
+        private void Rebuild()
+        {
+            if (!_refillPending || IsDisposed) return;
+            _refillPending = false;
             _header.Controls.Clear();
             int x = 0;
             foreach (ContainerListViewColumnHeader column in Columns)
@@ -170,6 +209,7 @@ namespace Utilities.TreeListViewCtrl
             _body.SuspendLayout();
             foreach (Control row in _body.Controls) foreach (Control cell in row.Controls) cell.Parent = null;
             _body.Controls.Clear();
+            _rows.Clear();
             int y = 0;
             foreach (ContainerListViewItem item in VisibleItems())
             {
@@ -186,7 +226,8 @@ namespace Utilities.TreeListViewCtrl
             int depth = 0;
             for (ContainerListViewItem p = item.ParentItem; p != null; p = p.ParentItem) depth++;
             Panel row = new Panel { Left = 0, Height = item.Height > 0 ? item.Height : DefaultItemHeight, Tag = item };
-            row.BackColor = _selected.Contains(item) ? SystemColors.Highlight : item.BackColor.IsEmpty ? SystemColors.Window : item.BackColor;
+            _rows[item] = row;
+            ShowColours(item);
             row.BorderStyle = GridLines == GridLines.Both || GridLines == GridLines.Horizontal ? BorderStyle.FixedSingle : BorderStyle.None;
             int x = 0;
             for (int c = 0; c < Columns.Count; c++)
@@ -202,7 +243,6 @@ namespace Utilities.TreeListViewCtrl
                     if (c == 0)
                         text = new string(' ', depth * 2) + (ShowPlusMinus && item.Items.Count > 0 ? (item.IsExpanded ? "- " : "+ ") : "") + text;
                     Label label = new Label { Text = text, AutoEllipsis = true };
-                    label.ForeColor = _selected.Contains(item) ? SystemColors.HighlightText : SystemColors.WindowText;
                     label.Click += delegate { OnRowClick(item); };
                     cell = label;
                 }
