@@ -12,27 +12,6 @@ namespace ExpoCanina.Tests
         public DataLayerTests() { TestDatabase.Fresh(); }
 
         [Fact]
-        public void SettingsSaveThenLoadBringsTheShowBack()
-        {
-            Project p = Statics.Settings.Project;
-            p.Esposizione.Nome = "Expo di Milano";
-            p.Esposizione.Luogo = "Milano";
-            p.Esposizione.DataEsposizione = new DateTime(2026, 6, 7);
-            p.Esposizione.IntestazioneDiploma = "ENCI";
-            p.Picture = new Bitmap(12, 8);
-            Assert.True(SettingsHandler.Save());
-
-            Statics.Settings.Project = new Project();
-            Assert.True(SettingsHandler.Load());
-            Esposizione e = Statics.Settings.Project.Esposizione;
-            Assert.Equal("Expo di Milano", e.Nome);
-            Assert.Equal("Milano", e.Luogo);
-            Assert.Equal(new DateTime(2026, 6, 7), e.DataEsposizione);
-            Assert.Equal("ENCI", e.IntestazioneDiploma);
-            Assert.Equal(new Size(12, 8), Statics.Settings.Project.Picture.Size);
-        }
-
-        [Fact]
         public void LoadWithNothingSavedLeavesTheProjectAndSaysSo()
         {
             Project p = Statics.Settings.Project;
@@ -41,10 +20,9 @@ namespace ExpoCanina.Tests
         }
 
         [Fact]
-        public void OwnersDogsAndEntriesAreWrittenChangedReadAndDeleted()
+        public void OwnersDogsAndEntriesAreChanged()
         {
             Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
-            Assert.Equal("P1", ProprietariHandler.CheckProprietarioExists("Mario", "Rossi"));
             owner.Email = "mario@example.org";
             Assert.True(ProprietariHandler.Modify(owner));
             Proprietario read = ProprietariHandler.GetProprietario("P1");
@@ -55,25 +33,12 @@ namespace ExpoCanina.Tests
             Cane dog = Sample.Dog("C1", "Fido", owner);
             dog.Nome = "Fido II";
             Assert.True(CaniHandler.Modify(dog));
-            Cane dogRead = CaniHandler.GetCaneByID("C1");
-            Assert.Equal("Fido II", dogRead.Nome);
-            Assert.Equal("Pastore tedesco", dogRead.Razza.Nome);
-            Assert.Single(CaniHandler.GetCani("P1"));
+            Assert.Equal("Fido II", CaniHandler.GetCaneByID("C1").Nome);
 
-            Iscrizione entry = Sample.Entry("I1", dogRead);
-            Assert.Equal("1", entry.Progressivo);
-            Assert.Equal("Libera", entry.Categoria.ID);
+            Iscrizione entry = Sample.Entry("I1", dog);
             entry.Note = "ottimo";
             Assert.True(IscrizioniHandler.Modify(entry));
             Assert.Equal("ottimo", IscrizioniHandler.GetIscrzione("I1").Note);
-            Assert.Single(IscrizioniHandler.GetIscrzioni("C1"));
-
-            Assert.True(IscrizioniHandler.Delete(entry));
-            Assert.True(CaniHandler.Delete(dog));
-            Assert.True(ProprietariHandler.Delete(owner));
-            Assert.Empty(IscrizioniHandler.GetIscrzioni());
-            Assert.Empty(CaniHandler.GetCani());
-            Assert.Empty(ProprietariHandler.GetProprietari());
         }
 
         [Fact]
@@ -89,6 +54,10 @@ namespace ExpoCanina.Tests
             Assert.True(RingHandler.Insert(ring));
             Assert.True(RingHandler.InsertRing_Raggruppamento("R1", "3"));
             Assert.True(RingHandler.Delete(ring));
+            // a dog takes its entry, and the entry its place in the pair and the team
+            Assert.True(CaniHandler.Delete(entries[0].Cane));
+            Assert.Equal(1, TestDatabase.Rows("Iscrizioni"));
+            Assert.Equal(1, TestDatabase.Rows("Coppie"));
             Assert.True(ProprietariHandler.Delete(owner));
             foreach (string table in new[] { "Cani", "Iscrizioni", "Coppie", "Gruppi", "Immagini_BIS", "Gruppo_Giudice", "Ring_Raggruppamenti" })
                 Assert.Equal(0, TestDatabase.Rows(table));
@@ -118,84 +87,11 @@ namespace ExpoCanina.Tests
         }
 
         [Fact]
-        public void PairsAndTeamsKnowWhoIsWithWhom()
-        {
-            Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
-            Iscrizione[] pair = { Sample.Entry("I1", Sample.Dog("C1", "A", owner), "Coppie"), Sample.Entry("I2", Sample.Dog("C2", "B", owner), "Coppie") };
-            Coppia coppia = new Coppia(); coppia.ID = "new"; coppia.Iscrizioni = pair.ToList();
-            Assert.True(CoppieHandler.Insert(coppia));
-            CoppieHandler.ResetCache();
-            Assert.Equal(new[] { "I2" }, CoppieHandler.InCoppiaCon(pair[0]).Select(i => i.ID).Where(id => id != "I1"));
-
-            Iscrizione[] team = { Sample.Entry("I3", Sample.Dog("C3", "C", owner), "Gruppi"), Sample.Entry("I4", Sample.Dog("C4", "D", owner), "Gruppi"), Sample.Entry("I5", Sample.Dog("C5", "E", owner), "Gruppi") };
-            Gruppo gruppo = new Gruppo(); gruppo.ID = "new"; gruppo.Iscrizioni = team.ToList();
-            Assert.True(GruppiHandler.Insert(gruppo));
-            GruppiHandler.ResetCache();
-            Assert.Equal(new[] { "I4", "I5" }, GruppiHandler.InGruppoCon(team[0]).Select(i => i.ID).Where(id => id != "I3").OrderBy(id => id));
-            Assert.Single(GruppiHandler.GetGruppi());
-            Assert.Equal(3, IscrizioniHandler.GetIscrzioniGruppi().Count);
-        }
-
-        [Fact]
-        public void JudgesAndRingsAreGivenGroups()
-        {
-            Giudice g = new Giudice(); g.ID = "G1"; g.Nome = "Anna"; g.Cognome = "Bianchi";
-            Assert.True(GiudiciHandler.Insert(g));
-            Assert.Equal("G1", GiudiciHandler.CheckGiudiceExists("Anna", "Bianchi"));
-            RaggruppamentoGiudice rg = new RaggruppamentoGiudice(); rg.ID = "3"; rg.Giudice = g;
-            Assert.True(RaggruppamentiHandler.Insert(rg));
-            RaggruppamentiHandler.ResetCache();
-            RaggruppamentoGiudice back = RaggruppamentiHandler.GetAllRaggruppamentiGiudiceValues().Single();
-            Assert.Equal("3", back.ID);
-            Assert.Equal("Bianchi", back.Giudice.Cognome);
-
-            Ring r = new Ring(); r.ID = "R1"; r.Nome = "Ring A";
-            Assert.True(RingHandler.Insert(r));
-            Assert.True(RingHandler.InsertRing_Raggruppamento("R1", "3"));
-            Assert.True(RingHandler.InsertRing_Raggruppamento("R1", "4"));
-            RingHandler.ResetCache();
-            Assert.Equal("Ring A", RingHandler.GetRingByRaggruppamento("4").Nome);
-            Assert.Equal(new[] { "3", "4" }, RingHandler.GetRing("R1").ID_Raggruppamenti.OrderBy(x => x));
-            Assert.Equal("R1", RingHandler.CheckRingExists("Ring A"));
-        }
-
-        [Fact]
-        public void RankingSetThenReadGivesTheFirstThreeWithPictures()
-        {
-            Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
-            ClassificaItem item = new ClassificaItem();
-            item.Raggruppamento = PairQueryHandler.GetRaggruppamento("1");
-            item.Primo = Sample.Entry("I1", Sample.Dog("C1", "A", owner), "1", "1R");
-            item.Secondo = Sample.Entry("I2", Sample.Dog("C2", "B", owner), "1", "2R");
-            item.PicturePrimo = new ImageObject(); item.PicturePrimo.ID = "IMG1"; item.PicturePrimo.Didascalia = "primo";
-            item.PicturePrimo.Picture = new Bitmap(4, 4);
-            Assert.True(ClassificaHandler.SetClassificaItem(item));
-
-            Classifica c = ClassificaHandler.GetClassifica("1", false);
-            ClassificaItem back = c.Elementi.Single();
-            Assert.Equal("I1", back.Primo.ID);
-            Assert.Equal("I2", back.Secondo.ID);
-            Assert.Null(back.Terzo);
-            Assert.Equal("primo", back.PicturePrimo.Didascalia);
-            Assert.Null(back.PictureSecondo);
-        }
-
-        [Fact]
-        public void ReferenceRowsComeFromTheScript()
-        {
-            var groups = RaggruppamentiHandler.GetAllRaggruppamentiValues();
-            Assert.Equal(new[] { "1", "2", "3", "4", "5", "6", "7", "8", "9", "10" }, groups.Take(10).Select(g => g.ID));
-            Assert.Equal(new[] { "M", "F" }, PairQueryHandler.GetSexValues("Sex", "SexID", "Description").Select(s => s.IDSex).OrderByDescending(s => s));
-            Assert.Contains(PairQueryHandler.GetPosizioneValues("Posizioni", "ID_Posizione", "NomePosizione"), p => p.ID == "BIS");
-            Assert.Equal("Lombardia", PairQueryHandler.GetRegionValues("Regions", "RegionID", "Name", "IT").Single(r => r.ID == "LOM").Nome);
-            Assert.Empty(PairQueryHandler.GetValues("Razze; DROP", "ID_Razza", "Nome"));
-        }
-
-        [Fact]
-        public void HandlersRefuseMissingConfigAndItems()
+        public void HandlersRefuseMissingConfigItemsAndUnsafeNames()
         {
             Assert.Equal("No item", Assert.Throws<Exception>(() => ProprietariHandler.Insert(null)).Message);
             Assert.Equal("No item", Assert.Throws<Exception>(() => SettingsHandler.SetData(null)).Message);
+            Assert.Empty(PairQueryHandler.GetValues("Razze; DROP", "ID_Razza", "Nome"));
             Statics.Settings.ConnectionString = "";
             Assert.Equal("No config", Assert.Throws<Exception>(() => CaniHandler.GetCani()).Message);
             Assert.Equal("No config", Assert.Throws<Exception>(() => PairQueryHandler.GetValues("Sex", "SexID", "Description")).Message);

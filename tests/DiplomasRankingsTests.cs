@@ -50,7 +50,7 @@ namespace ExpoCanina.Tests
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Diplomi), form =>
             {
                 Ui.Find<Button>(form, "button_SelectAll").PerformClick();
-                List<ContainerListViewItem> rows = Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Where(i => i.Tag is Iscrizione).ToList();
+                List<ContainerListViewItem> rows = Ui.Items(Ui.Find<ContainerListView>(form, "containerListView1").Items).Where(i => i.Tag is Iscrizione).ToList();
                 // an entry that was not judged cannot be chosen
                 Assert.Equal(new[] { true, true, true, true, true, false }, rows.Select(r => ((CheckBox)r.SubItems[5].ItemControl).Checked));
                 Ui.Find<TextBox>(form, "textBox1").Text = file;
@@ -82,18 +82,20 @@ namespace ExpoCanina.Tests
             {
                 ListView list = Ui.Find<ListView>(form, "listView1");
                 list.Items[index].Selected = true;
-                typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                Ui.MouseClick(list);
             };
+            Action<Form, string> load = (form, place) => Ui.Answering(Ui.Find<Button>(Ui.Find<UClassificaImageObject>(form, place), "button_Sfoglia").PerformClick,
+                dialog => Ui.ChooseFile(dialog, picture));
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Classifica), form =>
             {
                 choose(form, 1);
                 Assert.False(Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_3R").Enabled);
-                Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_1R").LoadFile(picture);
-                Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_2R").LoadFile(picture);
+                load(form, "uClassificaImageObject_1R");
+                load(form, "uClassificaImageObject_2R");
                 Ui.Find<Button>(form, "button_SaveGUI").PerformClick();
                 Ui.Find<Button>(form, "button_SaveGUI").PerformClick();
                 choose(form, 0);
-                Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_BestInShow").LoadFile(picture);
+                load(form, "uClassificaImageObject_BestInShow");
                 choose(form, 2);
                 form.Close();
             });

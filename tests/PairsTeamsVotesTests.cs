@@ -50,13 +50,13 @@ namespace ExpoCanina.Tests
                 Assert.Equal(new[] { "1", "2", "3" }, Ui.Find<ListView>(form, "listView_Items").Items.Cast<ListViewItem>()
                     .Where(i => i.BackColor == System.Drawing.Color.Red).Select(i => i.Text));
                 ContainerListView teams = Ui.Find<ContainerListView>(form, "containerListView1");
-                Assert.Equal(4, teams.VisibleItems().Count);
+                Assert.Equal(4, Ui.Items(teams.Items).Count);
                 // an entry already in a team cannot start another one
                 SelectEntries(form, "1");
                 Assert.False(Ui.Find<Button>(form, "button_Inserisci").Enabled);
                 SelectEntries(form, "4", "5");
                 Ui.Find<Button>(form, "button_Inserisci").PerformClick();
-                teams.Select(teams.Items[1]);
+                Ui.ClickRow(teams, teams.Items[1]);
                 Ui.Find<Button>(form, "button_Delete").PerformClick();
                 form.Close();
             });
@@ -84,8 +84,8 @@ namespace ExpoCanina.Tests
                 SelectEntries(form, "3", "4");
                 Ui.Find<Button>(form, "button_Inserisci").PerformClick();
                 ContainerListView pairs = Ui.Find<ContainerListView>(form, "containerListView1");
-                Assert.Equal(new[] { "C1", "", "", "C2", "", "" }, pairs.VisibleItems().Select(i => i.Text));
-                pairs.Select(pairs.Items[1]);
+                Assert.Equal(new[] { "C1", "", "", "C2", "", "" }, Ui.Items(pairs.Items).Select(i => i.Text));
+                Ui.ClickRow(pairs, pairs.Items[1]);
                 Ui.Find<Button>(form, "button_Delete").PerformClick();
                 form.Close();
             });
@@ -106,7 +106,7 @@ namespace ExpoCanina.Tests
             List<string> messages = new List<string>();
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Schede), form =>
             {
-                Assert.Equal(5, Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Count(i => i.Tag is Iscrizione));
+                Assert.Equal(5, Ui.Items(Ui.Find<ContainerListView>(form, "containerListView1").Items).Count(i => i.Tag is Iscrizione));
                 Ui.Find<TextBox>(form, "textBox1").Text = file;
                 Ui.Answering(Ui.Find<Button>(form, "button_Save").PerformClick, box => { messages.Add(Ui.MessageText(box)); box.Close(); });
                 WaitFor(() => Ui.Find<Label>(form, "label_Text").Text == "Generazione documento completata");
@@ -129,7 +129,7 @@ namespace ExpoCanina.Tests
             Sample.Judge("G1", "Anna", "Bianchi", "1");
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Votazioni), form =>
             {
-                List<ContainerListViewItem> rows = Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Where(i => i.Tag is Iscrizione).ToList();
+                List<ContainerListViewItem> rows = Ui.Items(Ui.Find<ContainerListView>(form, "containerListView1").Items).Where(i => i.Tag is Iscrizione).ToList();
                 string[] positions = { "1", "2", "3" };
                 for (int i = 0; i < 3; i++)
                 {
@@ -150,7 +150,7 @@ namespace ExpoCanina.Tests
             });
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Votazioni), form =>
             {
-                List<ContainerListViewItem> rows = Ui.Find<ContainerListView>(form, "containerListView1").VisibleItems().Where(i => i.Tag is Iscrizione).ToList();
+                List<ContainerListViewItem> rows = Ui.Items(Ui.Find<ContainerListView>(form, "containerListView1").Items).Where(i => i.Tag is Iscrizione).ToList();
                 Assert.Equal(new[] { "1", "2", "3", "NG", "NG" }, rows.Select(r => ((Posizione)((ComboBox)r.SubItems[6].ItemControl).SelectedItem).ID));
                 Assert.True(((CheckBox)rows[0].SubItems[10].ItemControl).Checked);
                 Assert.Equal("ottima struttura", ((TextBox)rows[0].SubItems[13].ItemControl).Text);

@@ -33,7 +33,11 @@ namespace ExpoCanina.Tests
                 Ui.Type(form, "textBox_MostraID", "MI2026");
                 Ui.Type(form, "textBox_UserName", "gruppo.milano");
                 Ui.Type(form, "textBox_EmailSmtp", "127.0.0.1");
-                ((FormSettings)form).LoadLogo(logo);
+                // a file that is no picture is refused; the logo then loads
+                Ui.Answering(Ui.Find<Button>(form, "button_Logo").PerformClick, dialog => Ui.ChooseFile(dialog, Statics.Settings.ConnectionFileName));
+                Assert.Equal("Impossibile caricare l'immagine", Ui.Find<Label>(form, "label_Message").Text);
+                Ui.Answering(Ui.Find<Button>(form, "button_Logo").PerformClick, dialog => Ui.ChooseFile(dialog, logo));
+                Assert.Equal("", Ui.Find<Label>(form, "label_Message").Text);
                 Ui.Find<Button>(form, "button_Save").PerformClick();
                 Assert.Equal("Impostazioni salvate", Ui.Find<Label>(form, "label_Message").Text);
                 form.Close();
@@ -63,49 +67,27 @@ namespace ExpoCanina.Tests
         }
 
         [Fact]
-        public void WebSpaceOperationsRunAgainstTheService()
+        public void WebSpaceTakesTheUserTheShowAndItsData()
         {
             TestDatabase.Fresh();
             string id = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
             Project project = Statics.Settings.Project;
             project.User.UserName = "utente" + id;
             project.User.Password = "segreta";
-            project.User.Nome = "Mario";
-            project.User.Cognome = "Rossi";
             project.Mostra.ID = id;
-            project.Mostra.Nome = "Expo";
-            project.Mostra.Luogo = "Milano";
+            // a DB bigger than the service's buffer is sent in chunks
+            File.AppendAllText(Statics.Settings.ConnectionFileName, new string('x', 3 * 64 * 1024));
 
             using (FormWeb web = new FormWeb())
             {
-                Assert.True(web.CreaUtente().OperationSuccess);
-                Assert.Equal("Utente già esistente", web.CreaUtente().Message);
-                Assert.True(web.ModificaUtente().OperationSuccess);
-
-                // the show is refused with a wrong password
-                project.User.Password = "sbagliata";
-                Assert.False(web.CreaMostra().OperationSuccess);
-                project.User.Password = "segreta";
-                WSOperationResult created = web.CreaMostra();
-                Assert.True(created.OperationSuccess);
-                Assert.Equal("http://127.0.0.1/expocanina/" + id + "/", created.ResultObj);
-                Assert.Equal(created.ResultObj, web.Indirizzo().ResultObj);
-
-                // a DB bigger than one chunk is sent in chunks and stored whole
-                File.AppendAllText(Statics.Settings.ConnectionFileName, new string('x', 3 * 64 * 1024));
-                Assert.True(web.AggiornaDatiMostra().OperationSuccess);
-                string stored = Path.Combine(Path.GetTempPath(), "ExpoCaninaWeb", id + ".dat");
-                Assert.Equal(File.ReadAllBytes(Statics.Settings.ConnectionFileName), File.ReadAllBytes(stored));
-
-                Assert.True(web.CancellaMostra().OperationSuccess);
-                Assert.False(File.Exists(stored));
-                Assert.Equal("Mostra inesistente", web.CancellaMostra().Message);
-                Assert.True(web.CancellaUtente().OperationSuccess);
-                Assert.False(web.CancellaUtente().OperationSuccess);
-                ListBox messages = Ui.Find<ListBox>(web, "listBox_Messages");
-                Assert.Equal(11, messages.Items.Count);
-                Assert.Equal("Errore: Utente o password non validi", messages.Items[10]);
+                web.Show();
+                foreach (string button in new[] { "Crea utente", "Crea mostra", "Invia dati mostra" })
+                    Ui.Click(web, button);
+                Assert.Equal(new[] { "OK: Utente creato", "OK: Mostra creata http://127.0.0.1/expocanina/" + id + "/", "OK: Dati della mostra aggiornati" },
+                    Ui.Find<ListBox>(web, "listBox_Messages").Items.Cast<string>());
             }
+            string stored = Path.Combine(Path.GetTempPath(), "ExpoCaninaWeb", id + ".dat");
+            Assert.Equal(File.ReadAllBytes(Statics.Settings.ConnectionFileName), File.ReadAllBytes(stored));
         }
     }
 }

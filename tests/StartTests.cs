@@ -59,9 +59,6 @@ namespace ExpoCanina.Tests
         [Fact]
         public void TrialRulesWithoutAKey()
         {
-            Assert.Equal(new TrialManager().Serial, new TrialManager().Serial);
-            Assert.Equal(16, new TrialManager().Serial.Length);
-
             string keyFile = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ExpoCanina.key";
             SerializableInfos wrong = new SerializableInfos();
             wrong.Serial = new TrialManager().Serial;

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ExpoCanina.Trial;
 using GraphicWizard;
+using Utilities.TreeListViewCtrl;
 using Xunit;
 
 namespace ExpoCanina.Tests
@@ -91,6 +92,25 @@ namespace ExpoCanina.Tests
         {
             Button button = All(form).OfType<Button>().First(b => b.Text.Replace("&", "").Contains(text));
             button.PerformClick();
+        }
+
+        /// <summary>Clicks the control as the mouse does.</summary>
+        public static void MouseClick(Control control)
+        {
+            typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>Every item of the tree list, each followed by its children.</summary>
+        public static List<ContainerListViewItem> Items(IEnumerable<ContainerListViewItem> items)
+        {
+            return items.SelectMany(i => new[] { i }.Concat(Items(i.Items))).ToList();
+        }
+
+        /// <summary>Clicks the row that shows the item, once the tree list has built its rows.</summary>
+        public static void ClickRow(ContainerListView list, ContainerListViewItem item)
+        {
+            Application.DoEvents();
+            MouseClick(All(list).Single(c => c is Panel && c.Tag == item));
         }
 
         public static IEnumerable<Control> All(Control root)

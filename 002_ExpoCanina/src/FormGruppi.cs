@@ -5,7 +5,7 @@ namespace ExpoCanina
     /// </summary>
     public class FormGruppi : FormHost
     {
-        public GUI.UGruppi uGruppi1 = new GUI.UGruppi();
+        private GUI.UGruppi uGruppi1 = new GUI.UGruppi();
 
         public FormGruppi()
         {

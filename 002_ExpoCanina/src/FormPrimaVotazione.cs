@@ -5,7 +5,7 @@ namespace ExpoCanina
     /// </summary>
     public class FormPrimaVotazione : FormHost
     {
-        public GUI.UPrimaVotazione uPrimaVotazione1 = new GUI.UPrimaVotazione();
+        private GUI.UPrimaVotazione uPrimaVotazione1 = new GUI.UPrimaVotazione();
 
         public FormPrimaVotazione()
         {

@@ -92,21 +92,10 @@ namespace ExpoCanina
         /// <summary>
         /// Copies the fields into Statics.Settings and saves; the outcome is shown in label_Message.
         /// </summary>
-        public bool Save()
+        private void Save()
         {
             GetGui(Statics.Settings);
-            bool ok = SettingsHandler.Save();
-            label_Message.Text = ok ? "Impostazioni salvate" : "Impossibile salvare le impostazioni";
-            return ok;
-        }
-
-        /// <summary>
-        /// Loads the logo from an image file
-        /// </summary>
-        public void LoadLogo(string fileName)
-        {
-            using (Image image = Image.FromFile(fileName))
-                pictureBox_Logo.Image = new Bitmap(image);
+            label_Message.Text = SettingsHandler.Save() ? "Impostazioni salvate" : "Impossibile salvare le impostazioni";
         }
 
         private void button_Logo_Click(object sender, EventArgs e)
@@ -115,7 +104,9 @@ namespace ExpoCanina
                 return;
             try
             {
-                LoadLogo(openFileDialog1.FileName);
+                using (Image image = Image.FromFile(openFileDialog1.FileName))
+                    pictureBox_Logo.Image = new Bitmap(image);
+                label_Message.Text = "";
             }
             catch
             {

@@ -40,7 +40,7 @@ namespace ExpoCanina
         /// Sends the show's data file in chunks of the service's buffer size, the last one marked
         /// complete.
         /// </summary>
-        public WSOperationResult AggiornaDatiMostra()
+        private WSOperationResult AggiornaDatiMostra()
         {
             WSOperationResult buffer = WS_Interface.GetBufferDatiMostra();
             if (!buffer.OperationSuccess)
@@ -60,12 +60,12 @@ namespace ExpoCanina
             return Show(result);
         }
 
-        public WSOperationResult CreaUtente() { return Show(WS_Interface.CreaUtente(Project.User)); }
-        public WSOperationResult ModificaUtente() { return Show(WS_Interface.ModificaUtente(Project.User)); }
-        public WSOperationResult CancellaUtente() { return Show(WS_Interface.CancellaUtente(Project.User)); }
-        public WSOperationResult CreaMostra() { return Show(WS_Interface.CreaMostra(Project.User, Project.Mostra)); }
-        public WSOperationResult CancellaMostra() { return Show(WS_Interface.CancellaMostra(Project.User, Project.Mostra)); }
-        public WSOperationResult Indirizzo() { return Show(WS_Interface.GetMostraBaseHTTPAddress(Project.Mostra)); }
+        private WSOperationResult CreaUtente() { return Show(WS_Interface.CreaUtente(Project.User)); }
+        private WSOperationResult ModificaUtente() { return Show(WS_Interface.ModificaUtente(Project.User)); }
+        private WSOperationResult CancellaUtente() { return Show(WS_Interface.CancellaUtente(Project.User)); }
+        private WSOperationResult CreaMostra() { return Show(WS_Interface.CreaMostra(Project.User, Project.Mostra)); }
+        private WSOperationResult CancellaMostra() { return Show(WS_Interface.CancellaMostra(Project.User, Project.Mostra)); }
+        private WSOperationResult Indirizzo() { return Show(WS_Interface.GetMostraBaseHTTPAddress(Project.Mostra)); }
 
         private Button NewButton(string text, int row, int column, EventHandler click)
         {

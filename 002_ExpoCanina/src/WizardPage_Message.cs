@@ -5,8 +5,7 @@ namespace ExpoCanina
 {
     /// <summary>
     /// Pagina di apertura o di chiusura di un wizard: un titolo e un testo. La prima non ha
-    /// Indietro né Fine, l'ultima ha Fine e non Avanti; tutti i pulsanti restano visibili per le
-    /// pagine intermedie.
+    /// Indietro né Fine, l'ultima ha Indietro e Fine e non Avanti.
     /// </summary>
     public class WizardPage_Message : WizardPage
     {

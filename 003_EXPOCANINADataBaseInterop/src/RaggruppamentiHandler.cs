@@ -422,8 +422,8 @@ namespace EXPOCANINA_DataBaseInterop
         /// <returns>Raggruppamento</returns>
         private static Raggruppamento GetRaggruppamentoCache(string ID)
         {
-            // Each lookup calls FillCache first, so the first lookup loads any list that is not
-            // loaded yet.
+            // The group and judge lookups call FillCache first, so the first of them loads any
+            // list that is not loaded yet.
             FillCache();
             if (_Raggruppamenti == null) return null;
             foreach (Raggruppamento item in _Raggruppamenti)
@@ -466,7 +466,6 @@ namespace EXPOCANINA_DataBaseInterop
         /// <returns>Ring</returns>
         private static Ring GetRing(string ID_Raggruppamento)
         {
-            // Only the rings: FillCache would read the groups again, and they read their rings here.
             if (_Ring == null) _Ring = GetAllRingValues();
             if (_Ring == null) return null;
             foreach (Ring item in _Ring)

@@ -27,6 +27,12 @@ class Program
         string output = args.Length > 1 ? args[1] : Path.Combine(".", "square.jpg");
 
         Bitmap resized = ImageUtilitities.ResizeMax(picture, new ResizeMaxParams { MaxDim = 200 });
+        if (resized == null)
+        {
+            // ResizeMax takes no picture smaller than 5 pixels a side
+            Console.WriteLine(picture.Size + ": too small, nothing saved");
+            return;
+        }
         Bitmap squared = ImageUtilitities.AdjustSquareSize(resized, new AdjustSquareSizeParams { SquareSize = new Size(200, 200), BackGroundColor = Color.White });
         bool saved = ImageUtilitities.Save(squared, new ImageSaverParams { filePath = output, jpegQuality = 85 });
         Console.WriteLine(picture.Size + " -> " + resized.Size + " -> " + squared.Size + (saved ? " saved to " + output : " not saved"));

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Utilities.TreeListViewCtrl
 {
-    public enum GridLines { None, Horizontal, Vertical, Both }
+    public enum GridLines { None, Both }
 
     public class ContainerListViewColumnHeader : Component
     {
@@ -23,7 +23,6 @@ namespace Utilities.TreeListViewCtrl
 
     public class ContainerListViewSubItem
     {
-        public ContainerListViewSubItem() { }
         public ContainerListViewSubItem(int column) { }
         public string Text { get; set; } = string.Empty;
         /// <summary>A control shown in the cell in place of the text.</summary>
@@ -48,7 +47,7 @@ namespace Utilities.TreeListViewCtrl
         public string Text
         {
             get { return SubItems.Count > 0 ? SubItems[0].Text : string.Empty; }
-            set { if (SubItems.Count == 0) SubItems.Add(new ContainerListViewSubItem()); SubItems[0].Text = value; }
+            set { if (SubItems.Count == 0) SubItems.Add(new ContainerListViewSubItem(0)); SubItems[0].Text = value; }
         }
         public List<ContainerListViewSubItem> SubItems { get; private set; }
         public ContainerListViewItemCollection Items { get; private set; }
@@ -142,7 +141,7 @@ namespace Utilities.TreeListViewCtrl
         public bool ShowPlusMinus { get; set; } = true;
 
         /// <summary>The items as shown, top to bottom.</summary>
-        public List<ContainerListViewItem> VisibleItems()
+        private List<ContainerListViewItem> VisibleItems()
         {
             List<ContainerListViewItem> result = new List<ContainerListViewItem>();
             AddVisible(Items, result);
@@ -158,7 +157,7 @@ namespace Utilities.TreeListViewCtrl
             }
         }
 
-        public void Select(ContainerListViewItem item)
+        private void Select(ContainerListViewItem item)
         {
             List<ContainerListViewItem> before = new List<ContainerListViewItem>(_selected);
             _selected.Clear();
@@ -228,7 +227,7 @@ namespace Utilities.TreeListViewCtrl
             Panel row = new Panel { Left = 0, Height = item.Height > 0 ? item.Height : DefaultItemHeight, Tag = item };
             _rows[item] = row;
             ShowColours(item);
-            row.BorderStyle = GridLines == GridLines.Both || GridLines == GridLines.Horizontal ? BorderStyle.FixedSingle : BorderStyle.None;
+            row.BorderStyle = GridLines == GridLines.Both ? BorderStyle.FixedSingle : BorderStyle.None;
             int x = 0;
             for (int c = 0; c < Columns.Count; c++)
             {

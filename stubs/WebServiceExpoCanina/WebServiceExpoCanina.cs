@@ -173,8 +173,6 @@ namespace WebServiceExpoCanina
                 return new WSOperationResult(false, "Utente o password non validi");
             if (_mostre.CheckMostraExists(mostra.ID, connString) == "")
                 return new WSOperationResult(false, "Mostra inesistente");
-            if (buffer == null || buffer.Length > BufferSize)
-                return new WSOperationResult(false, "Buffer non valido");
             using (FileStream stream = new FileStream(DataFile(mostra.ID), offset == 0 ? FileMode.Create : FileMode.OpenOrCreate))
             {
                 stream.Position = offset;

@@ -105,12 +105,6 @@ namespace ExpoCanina.GUI
         private bool ValidateInputs()
         {
             label_Error_Name.Visible = false;
-            if (_Proprietario == null)
-            {
-                label_Error_Name.Text = "Nessun proprietario";
-                label_Error_Name.Visible = true;
-                return false;
-            }
             if (textBox_Nome.Text.Trim().Length == 0)
             {
                 label_Error_Name.Text = "Campo non valorizzato";

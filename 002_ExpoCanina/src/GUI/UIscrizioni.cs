@@ -113,9 +113,9 @@ namespace ExpoCanina.GUI
         {
             label_Error_Raggruppamento.Visible = false;
             label_Error_Categoria.Visible = false;
-            if (_Cane == null || comboBox_Raggruppamento.SelectedItem == null)
+            if (comboBox_Raggruppamento.SelectedItem == null)
             {
-                label_Error_Raggruppamento.Text = _Cane == null ? "Nessun cane" : "Campo non valorizzato";
+                label_Error_Raggruppamento.Text = "Campo non valorizzato";
                 label_Error_Raggruppamento.Visible = true;
                 return false;
             }

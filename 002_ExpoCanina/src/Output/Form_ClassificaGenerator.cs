@@ -5,7 +5,7 @@ namespace ExpoCanina.Output
     /// </summary>
     public class Form_ClassificaGenerator : FormHost
     {
-        public GUI.UClassificaGenerator uClassificaGenerator1 = new GUI.UClassificaGenerator();
+        private GUI.UClassificaGenerator uClassificaGenerator1 = new GUI.UClassificaGenerator();
 
         public Form_ClassificaGenerator()
         {

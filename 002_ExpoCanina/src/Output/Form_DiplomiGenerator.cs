@@ -5,7 +5,7 @@ namespace ExpoCanina.Output
     /// </summary>
     public class Form_DiplomiGenerator : FormHost
     {
-        public GUI.UDiplomiGenerator uDiplomiGenerator1 = new GUI.UDiplomiGenerator();
+        private GUI.UDiplomiGenerator uDiplomiGenerator1 = new GUI.UDiplomiGenerator();
 
         public Form_DiplomiGenerator()
         {

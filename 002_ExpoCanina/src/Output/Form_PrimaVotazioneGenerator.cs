@@ -5,7 +5,7 @@ namespace ExpoCanina.Output
     /// </summary>
     public class Form_PrimaVotazioneGenerator : FormHost
     {
-        public GUI.UPrimaVotazioneGenerator uPrimaVotazioneGenerator1 = new GUI.UPrimaVotazioneGenerator();
+        private GUI.UPrimaVotazioneGenerator uPrimaVotazioneGenerator1 = new GUI.UPrimaVotazioneGenerator();
 
         public Form_PrimaVotazioneGenerator()
         {

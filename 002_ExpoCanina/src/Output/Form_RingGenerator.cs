@@ -37,7 +37,7 @@ namespace ExpoCanina.Output
         /// Generates the document into the chosen file (asking for one when the box is empty) and
         /// opens it in Word when asked; the outcome is shown in label_Text.
         /// </summary>
-        public bool GenerateReport(bool openProgram)
+        private bool GenerateReport(bool openProgram)
         {
             if (textBox1.Text == String.Empty)
                 SelectFile();

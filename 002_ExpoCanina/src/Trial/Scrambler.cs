@@ -29,9 +29,6 @@ namespace ExpoCanina.Trial
             return text.Length > 16 ? text.Substring(0, 16) : text;
         }
 
-        /// <summary>
-        /// Codice ricavato dal numero di serie: il serie rovesciato, a cifre e lettere alternate
-        /// </summary>
         public static string MakePassword(string serial)
         {
             char[] reversed = serial.ToCharArray();

@@ -8,7 +8,7 @@ namespace ExpoCanina.Trial
     public static class SystemInfo
     {
         /// <summary>
-        /// Nome della macchina, numero di processori e sistema operativo (WMI sotto Mono non c'è)
+        /// Nome della macchina, numero di processori e sistema operativo
         /// </summary>
         public static string GetSystemInfo()
         {

@@ -238,7 +238,6 @@ namespace ExpoCanina.Output.GUI
         {
             if (listView1.SelectedItems.Count > 0)
             {
-                // What is saved is the ranking on show, not the item the click has just selected.
                 if (panel_Items.Controls.Count > 0 && panel_Items.Controls[0] is GUI.UClassifica.UClassificaRaggruppamento)
                 {
                     Control[] controlsToRemove = new Control[panel_Items.Controls.Count];

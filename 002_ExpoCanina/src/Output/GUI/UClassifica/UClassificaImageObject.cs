@@ -14,7 +14,6 @@ namespace ExpoCanina.Output.GUI.UClassifica
         private Label label_Didascalia;
         private PictureBox pictureBox_Image;
         private Button button_Sfoglia;
-        private Button button_Rimuovi;
         private OpenFileDialog openFileDialog1;
         private string _ID;
 
@@ -52,22 +51,14 @@ namespace ExpoCanina.Output.GUI.UClassifica
             return item;
         }
 
-        /// <summary>
-        /// Carica l'immagine da un file
-        /// </summary>
-        public void LoadFile(string fileName)
-        {
-            using (Image image = Image.FromFile(fileName))
-                pictureBox_Image.Image = new Bitmap(image);
-        }
-
         private void button_Sfoglia_Click(object sender, EventArgs e)
         {
             if (openFileDialog1.ShowDialog() != DialogResult.OK)
                 return;
             try
             {
-                LoadFile(openFileDialog1.FileName);
+                using (Image image = Image.FromFile(openFileDialog1.FileName))
+                    pictureBox_Image.Image = new Bitmap(image);
             }
             catch
             {
@@ -75,17 +66,11 @@ namespace ExpoCanina.Output.GUI.UClassifica
             }
         }
 
-        private void button_Rimuovi_Click(object sender, EventArgs e)
-        {
-            pictureBox_Image.Image = null;
-        }
-
         private void InitializeComponent()
         {
             this.label_Didascalia = new Label();
             this.pictureBox_Image = new PictureBox();
             this.button_Sfoglia = new Button();
-            this.button_Rimuovi = new Button();
             this.openFileDialog1 = new OpenFileDialog();
             this.SuspendLayout();
             this.label_Didascalia.Location = new Point(3, 3);
@@ -103,14 +88,8 @@ namespace ExpoCanina.Output.GUI.UClassifica
             this.button_Sfoglia.Size = new Size(95, 23);
             this.button_Sfoglia.Text = "Sfoglia...";
             this.button_Sfoglia.Click += new EventHandler(this.button_Sfoglia_Click);
-            this.button_Rimuovi.Anchor = AnchorStyles.Top | AnchorStyles.Right;
-            this.button_Rimuovi.Location = new Point(410, 55);
-            this.button_Rimuovi.Name = "button_Rimuovi";
-            this.button_Rimuovi.Size = new Size(95, 23);
-            this.button_Rimuovi.Text = "Rimuovi";
-            this.button_Rimuovi.Click += new EventHandler(this.button_Rimuovi_Click);
             this.openFileDialog1.Filter = "Immagini|*.jpg;*.jpeg;*.png;*.bmp;*.gif|Tutti i file|*.*";
-            this.Controls.AddRange(new Control[] { this.label_Didascalia, this.pictureBox_Image, this.button_Sfoglia, this.button_Rimuovi });
+            this.Controls.AddRange(new Control[] { this.label_Didascalia, this.pictureBox_Image, this.button_Sfoglia });
             this.Name = "UClassificaImageObject";
             this.Size = new Size(512, 278);
             this.ResumeLayout(false);
