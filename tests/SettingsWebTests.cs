@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using EXPOCANINA_DataBaseInterop;
 using EXPOCANINA_DataStructures;
-using EXPOCANINA_Web;
 using ExpoCanina.GraphicWizardUtility;
 using ExpoCanina.Output;
 using Xunit;
