@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using EXPOCANINA_DataBaseInterop;
@@ -64,12 +65,39 @@ namespace ExpoCanina.Tests
         }
 
         [Fact]
-        public void ModifyOfSomethingNotStoredIsRefused()
+        public void ModifyFindsTheRecordByItsIdSoRenamesAreStored()
         {
-            Cane c = new Cane(); c.ID = "none";
-            Assert.False(CaniHandler.Modify(c));
-            Giudice g = new Giudice(); g.ID = "none";
-            Assert.False(GiudiciHandler.Modify(g));
+            Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
+            owner.Nome = "Marco";
+            Assert.True(ProprietariHandler.Modify(owner));
+            Assert.Equal("Marco", ProprietariHandler.GetProprietario("P1").Nome);
+            Giudice judge = Sample.Judge("G1", "Anna", "Bianchi");
+            judge.Cognome = "Neri";
+            Assert.True(GiudiciHandler.Modify(judge));
+            Assert.Equal("Neri", GiudiciHandler.GetGiudice("G1").Cognome);
+            Ring ring = new Ring { ID = "R1", Nome = "Ring A" };
+            Assert.True(RingHandler.Insert(ring));
+            ring.Nome = "Ring B";
+            Assert.True(RingHandler.Modify(ring));
+            Assert.Equal("Ring B", RingHandler.GetRing("R1").Nome);
+            // what is not stored, or a dog with no breed, is refused
+            Cane dog = Sample.Dog("C1", "Fido", owner);
+            dog.ID = "none";
+            Assert.False(CaniHandler.Modify(dog));
+            dog.ID = "C1"; dog.Razza = null;
+            Assert.False(CaniHandler.Modify(dog));
+            Assert.False(GiudiciHandler.Modify(new Giudice { ID = "none" }));
+            Assert.False(RingHandler.Modify(new Ring { ID = "none", Nome = "Ring B" }));
+        }
+
+        [Fact]
+        public void APairWithAnEntryThatIsGoneIsNotStoredInPart()
+        {
+            Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
+            Iscrizione gone = new Iscrizione(); gone.ID = "I9";
+            List<Iscrizione> entries = new List<Iscrizione> { Sample.Entry("I1", Sample.Dog("C1", "A", owner), "Coppie"), gone, Sample.Entry("I2", Sample.Dog("C2", "B", owner), "Coppie") };
+            Assert.False(CoppieHandler.Insert(new Coppia { ID = "new", Iscrizioni = entries }));
+            Assert.Equal(0, TestDatabase.Rows("Coppie"));
         }
 
         [Fact]

@@ -92,6 +92,7 @@ namespace ExpoCanina.Tests
                 Assert.False(Ui.Find<UClassificaImageObject>(form, "uClassificaImageObject_3R").Enabled);
                 load(form, "uClassificaImageObject_1R");
                 load(form, "uClassificaImageObject_2R");
+                load(form, "uClassificaImageObject_BIS");
                 Ui.Find<Button>(form, "button_SaveGUI").PerformClick();
                 Ui.Find<Button>(form, "button_SaveGUI").PerformClick();
                 choose(form, 0);
@@ -120,10 +121,11 @@ namespace ExpoCanina.Tests
             Assert.DoesNotContain("Terzo:", rtf);
             Assert.Contains("Primo: 3 - Cane3", rtf.Substring(rtf.IndexOf("Raggruppamento Gruppo 2")));
             Assert.DoesNotContain("Raggruppamento Gruppo 3", rtf);
-            Assert.Equal(3, RtfReader.Pictures(rtf).Count(p => p.GetPixel(5, 5).ToArgb() == Color.Teal.ToArgb()));
+            Assert.Equal(4, RtfReader.Pictures(rtf).Count(p => p.GetPixel(5, 5).ToArgb() == Color.Teal.ToArgb()));
             // each save replaced the pictures, and their links went with them
             Assert.Equal(2, TestDatabase.Rows("Immagini_Iscrizioni"));
             Assert.Equal(1, TestDatabase.Rows("Immagini_BIS"));
+            Assert.Equal(1, TestDatabase.Rows("Immagini_Gruppi"));
             main.Close();
         }
     }

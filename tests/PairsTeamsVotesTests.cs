@@ -93,6 +93,10 @@ namespace ExpoCanina.Tests
             Coppia coppia = CoppieHandler.GetCoppie().Single();
             Assert.Equal(new[] { "I1", "I2" }, coppia.Iscrizioni.Select(i => i.ID).OrderBy(id => id));
             Assert.Equal(new[] { "I2" }, CoppieHandler.InCoppiaCon(IscrizioniHandler.GetIscrzione("I1")).Select(i => i.ID).Where(id => id != "I1"));
+            // an entry made after the pairs were read is found in its pair
+            Iscrizione late = Sample.Entry("I6", Sample.Dog("C6", "Cane6", ProprietariHandler.GetProprietario("P1")), "Coppie");
+            Assert.True(CoppieHandler.Insert(new Coppia { ID = "new", Iscrizioni = new List<Iscrizione> { IscrizioniHandler.GetIscrzione("I5"), late } }));
+            Assert.Equal(new[] { "I6" }, CoppieHandler.InCoppiaCon(IscrizioniHandler.GetIscrzione("I5")).Select(i => i.ID));
             main.Close();
         }
 

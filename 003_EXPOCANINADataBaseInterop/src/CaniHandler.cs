@@ -57,7 +57,6 @@ namespace EXPOCANINA_DataBaseInterop
 			// create a connection
 			string connString = Statics.Settings.ConnectionString;
 			OleDbConnection conn = new OleDbConnection (connString);
-			conn.Open ();
 			
 			// OLE DB matches the ? placeholders by position, not by name, so the parameters below
 			// must be added in this column order.
@@ -86,6 +85,7 @@ namespace EXPOCANINA_DataBaseInterop
 			cmd.Parameters.Add ("LOI", OleDbType.Char).Value = item.LOI;
 			// Only an OleDbException becomes false. A failure in Open happens before this try and
 			// is thrown to the caller.
+			conn.Open ();
 			try {
 				cmd.ExecuteNonQuery ();
 			} catch (OleDbException) {
@@ -99,8 +99,8 @@ namespace EXPOCANINA_DataBaseInterop
 		}
 
 		/// <summary>
-		/// Returns false when no row has this ID, when the existence check fails, or when the
-		/// update is rejected.
+		/// Returns false when the dog has no breed, when no row has this ID, when the existence
+		/// check fails, or when the update is rejected.
 		/// </summary>
 		public static bool Modify (Cane item)
 		{
@@ -110,6 +110,8 @@ namespace EXPOCANINA_DataBaseInterop
 				throw new Exception ("No config");
 			if (item == null)
 				throw new Exception ("No item");
+			if (item.Razza == null)
+				return false;
 
 			// Checking for existing fields
 			try {
@@ -126,7 +128,6 @@ namespace EXPOCANINA_DataBaseInterop
 			// create a connection
 			string connString = Statics.Settings.ConnectionString;
 			OleDbConnection conn = new OleDbConnection (connString);
-			conn.Open ();
 			
 			// ID_Cane is the last placeholder because it belongs to the WHERE clause, so its
 			// parameter must be added last.
@@ -141,6 +142,7 @@ namespace EXPOCANINA_DataBaseInterop
 			cmd.Parameters.Add ("MicroChip", OleDbType.Char).Value = item.MicroChip;
 			cmd.Parameters.Add ("LOI", OleDbType.Char).Value = item.LOI;
 			cmd.Parameters.Add ("ID_Cane", OleDbType.Char).Value = item.ID;
+			conn.Open ();
 			try {
 				cmd.ExecuteNonQuery ();
 			} catch (OleDbException) {

@@ -23,8 +23,8 @@ namespace EXPOCANINA_DataBaseInterop
 
 		/// <summary>
 		/// Cache of every entry, used to turn ID_Iscrizione values into Iscrizione objects. It is
-		/// loaded on first use and reloaded after ResetCache, so entries added later are not found
-		/// until the cache is reset.
+		/// loaded on first use and reloaded after ResetCache; entries added later are read from the
+		/// database.
 		/// </summary>
 		private static List<Iscrizione> _Iscrizioni;
 
@@ -109,9 +109,10 @@ namespace EXPOCANINA_DataBaseInterop
                 catch (OleDbException)
                 {
                     success = false;
-                    // A failed insert removes the rows under item.ID, which is not the generated
-                    // code when a new pair was created, and the loop keeps inserting the rest.
-                    Delete(item);
+                    // A failed insert removes the rows already written under the pair's code,
+                    // generated or not, and stops, so no partial pair stays.
+                    Delete(existSingCoppia);
+                    break;
                 }
             }
             conn.Close();
@@ -158,8 +159,7 @@ namespace EXPOCANINA_DataBaseInterop
         }
 
         /// <summary>
-        /// Groups all Coppie rows by pair code. An entry ID that is not in the cache is added to
-        /// its pair as null.
+        /// Groups all Coppie rows by pair code.
         /// </summary>
         public static List<Coppia> GetCoppie()
         {
@@ -367,6 +367,7 @@ namespace EXPOCANINA_DataBaseInterop
             }
             catch (Exception e)
             {
+                conn.Close();
                 throw e;
             }
             // This path closes the connection itself because the first try block has no finally.
@@ -386,7 +387,6 @@ namespace EXPOCANINA_DataBaseInterop
                     string ID_Coppia = r.GetString(0);
                     string ID_Iscrizione = r.GetString(1);
                     Iscrizione addIscr = GetIscrizione(ID_Iscrizione);
-                    // Any member that is not in the cache is null here, and reading its ID throws.
                     if (addIscr.ID != iscrizione.ID)
                     {
                         returnValue.Add(addIscr);
@@ -419,7 +419,8 @@ namespace EXPOCANINA_DataBaseInterop
                     }
                 }
             }
-            return null;
+            // An entry added after the cache was loaded is read from the database.
+            return IscrizioniHandler.GetIscrzione(ID);
         }
 
         #endregion

@@ -139,14 +139,13 @@ namespace EXPOCANINA_DataBaseInterop
             else if (item == null)
                 throw new Exception("No item");
 
-            // The existence check is by name and surname, not by ID. A judge whose name is being
-            // changed to one not yet stored will not be updated.
+            // The judge must already be stored under item.ID; an unknown ID reads back as "".
             bool m = false;
 
             try
             {
                 // Any exception from the check is swallowed and turned into a false return.
-                m = CheckGiudiceExists(item.Nome, item.Cognome) != "";
+                m = GetGiudice(item.ID).ID != "";
                 if (!m)
                     return false;
             }
@@ -211,7 +210,7 @@ namespace EXPOCANINA_DataBaseInterop
             FillCache();
 
             string connString = Statics.Settings.ConnectionString;
-            // An ID with no match returns an empty Giudice with null fields, not null.
+            // An ID with no match returns an empty Giudice with empty fields, not null.
             Giudice _item = new Giudice();
             OleDbConnection conn = new OleDbConnection(connString);
             try

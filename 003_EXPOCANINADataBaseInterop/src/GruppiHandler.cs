@@ -20,8 +20,8 @@ namespace EXPOCANINA_DataBaseInterop
         private static List<Iscrizione> _Iscrizioni = null;
 
         /// <summary>
-        /// Loads the entries only when the cache is empty, so entries added to the database later
-        /// stay invisible until ResetCache.
+        /// Loads the entries only when the cache is empty; entries added to the database later
+        /// are read one by one until ResetCache.
         /// </summary>
         private static void FillCache()
         {
@@ -30,7 +30,7 @@ namespace EXPOCANINA_DataBaseInterop
         }
         /// <summary>
         /// Call this after entries change, or group lookups will keep returning the old Iscrizione
-        /// objects, or null for new IDs.
+        /// objects.
         /// </summary>
         public static void ResetCache()
         {
@@ -110,11 +110,11 @@ namespace EXPOCANINA_DataBaseInterop
                     }
                     catch (OleDbException)
                     {
-                        // On any failed row, the method reports failure and tries to delete by
-                        // item.ID. The rows already written under gruppo.ID are removed only when
-                        // that ID equals item.ID.
+                        // On any failed row, the method reports failure, removes the rows already
+                        // written under gruppo.ID and stops.
                         ret = false;
-                        Delete(item);
+                        Delete(gruppo);
+                        break;
                     }
                 }
             }
@@ -204,8 +204,6 @@ namespace EXPOCANINA_DataBaseInterop
                     string gruppoID = reader.GetString(0);
                     string iscrizioneID = reader.GetString(1);
 
-                    // This returns null when the entry ID is not in the cache, so a group's list
-                    // can contain null elements.
                     Iscrizione iscrizione = GetIscrizione(iscrizioneID);
 
                     if (!_Gruppi.ContainsKey(gruppoID))
@@ -427,7 +425,7 @@ namespace EXPOCANINA_DataBaseInterop
         }
 
         /// <summary>
-        /// Linear search of the cached entries by ID. It returns null when the ID is not found.
+        /// Linear search of the cached entries by ID, then the database when the ID is not found.
         /// </summary>
         private static Iscrizione GetIscrizione(string ID)
         {
@@ -442,7 +440,8 @@ namespace EXPOCANINA_DataBaseInterop
                 }
             }
 
-            return null;
+            // An entry added after the cache was loaded is read from the database.
+            return IscrizioniHandler.GetIscrzione(ID);
         }
     }
 }

@@ -267,10 +267,6 @@ namespace EXPOCANINA_DataBaseInterop
 
             OleDbConnection connection = new OleDbConnection(connectionString);
 
-            // The connection is opened outside the try block. If Open fails, the exception reaches
-            // the caller and is not turned into a false result.
-            connection.Open();
-
             string insert =
                 "INSERT INTO [Iscrizioni] (" +
                 "[ID_Iscrizione], [ID_Cane], [ID_Raggruppamento], [ID_Categoria], [Note], [ID_Giudizio], [ID_Posizione], " +
@@ -299,6 +295,9 @@ namespace EXPOCANINA_DataBaseInterop
             insertCommand.Parameters.Add("Giudizio", OleDbType.Char).Value = item.GiudizioStr;
             insertCommand.Parameters.Add("Progressivo", OleDbType.Char).Value = item.Progressivo;
 
+            // The connection is opened outside the try block. If Open fails, the exception reaches
+            // the caller and is not turned into a false result.
+            connection.Open();
             try
             {
                 insertCommand.ExecuteNonQuery();
@@ -358,8 +357,6 @@ namespace EXPOCANINA_DataBaseInterop
 
             OleDbConnection connection = new OleDbConnection(connectionString);
 
-            connection.Open();
-
             string modify =
                 "UPDATE [Iscrizioni] SET " +
                 "[ID_Cane] = ? ," +
@@ -400,6 +397,7 @@ namespace EXPOCANINA_DataBaseInterop
             modifyCommand.Parameters.Add("Progressivo", OleDbType.Char).Value = item.Progressivo;
             modifyCommand.Parameters.Add("ID_Iscrizione", OleDbType.Char).Value = item.ID;
 
+            connection.Open();
             try
             {
                 modifyCommand.ExecuteNonQuery();

@@ -82,7 +82,6 @@ namespace EXPOCANINA_DataBaseInterop
             string connectionString = Statics.Settings.ConnectionString;
 
             OleDbConnection con = new OleDbConnection(connectionString);
-            con.Open();
 
             // OleDb binds "?" placeholders by position, not by name, so the parameters below must
             // be added in exactly this column order.
@@ -111,6 +110,7 @@ namespace EXPOCANINA_DataBaseInterop
 
             // Only OleDbException is turned into a false return value. Any other exception
             // propagates, while finally still closes the connection.
+            con.Open();
             try
             {
                 command.ExecuteNonQuery();
@@ -140,15 +140,14 @@ namespace EXPOCANINA_DataBaseInterop
 
             try
             {
-                // Existence is tested by Nome and Cognome, not by ID. The update goes ahead only
-                // if some row has this name and surname, even if that row has a different ID.
-                bool check = CheckProprietarioExists(item.Nome, item.Cognome) != "";
+                // The owner must already be stored under item.ID; an unknown ID reads back as "".
+                bool check = GetProprietario(item.ID).ID != "";
                 if (!check) return false;
             }
             catch
             {
-                // Any failure of the existence check, including a null Nome or Cognome, is
-                // reported as false instead of being thrown.
+                // Any failure of the existence check, including a null ID, is reported as false
+                // instead of being thrown.
                 return false;
             }
 
@@ -156,7 +155,6 @@ namespace EXPOCANINA_DataBaseInterop
             string connectionString = Statics.Settings.ConnectionString;
 
             OleDbConnection con = new OleDbConnection(connectionString);
-            con.Open();
 
             // The WHERE placeholder comes last, so ID_Proprietario must be the last parameter
             // added, after the eleven SET values.
@@ -179,6 +177,7 @@ namespace EXPOCANINA_DataBaseInterop
             // ?.
             command.Parameters.Add("ID_Proprietario", OleDbType.Char).Value = item.ID;
 
+            con.Open();
             try
             {
                 command.ExecuteNonQuery();

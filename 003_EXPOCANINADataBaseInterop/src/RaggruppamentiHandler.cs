@@ -334,7 +334,6 @@ namespace EXPOCANINA_DataBaseInterop
             string connectionString = Statics.Settings.ConnectionString;
 
             OleDbConnection con = new OleDbConnection(connectionString);
-            con.Open();
 
             // Only the pair of group and judge is stored. The ring comes from the ring cache and
             // is not saved here.
@@ -348,6 +347,7 @@ namespace EXPOCANINA_DataBaseInterop
             command.Parameters.Add("ID_Raggruppamento", OleDbType.Char).Value = item.ID;
             command.Parameters.Add("ID_Giudice", OleDbType.Char).Value = item.Giudice.ID;
 
+            con.Open();
             try
             {
                 command.ExecuteNonQuery();
@@ -380,7 +380,6 @@ namespace EXPOCANINA_DataBaseInterop
             string connectionString = Statics.Settings.ConnectionString;
 
             OleDbConnection con = new OleDbConnection(connectionString);
-            con.Open();
 
             // Only the row for this exact group and judge is removed. Other judges of the same
             // group stay assigned.
@@ -395,6 +394,7 @@ namespace EXPOCANINA_DataBaseInterop
 
 
 
+            con.Open();
             try
             {
                 command.ExecuteNonQuery();

@@ -338,8 +338,7 @@ namespace EXPOCANINA_DataBaseInterop
             return null;
         }
         /// <summary>
-        /// Renames the ring with item.ID to item.Nome. The existence check looks up the new name,
-        /// not the ID, so it returns false unless a ring with that name is already stored.
+        /// Renames the ring with item.ID to item.Nome; returns false when no ring has that ID.
         /// </summary>
         public static bool Modify(Ring item)
         {
@@ -357,11 +356,11 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No item");
             }
 
-            // Any exception from the name lookup, including a connection failure, becomes a false
+            // Any exception from the lookup, including a connection failure, becomes a false
             // result here.
             try
             {
-                bool exist = CheckRingExists(item.Nome) != "";
+                bool exist = GetRing(item.ID).ID != "";
                 if (!exist)
                 {
                     return false;
