@@ -14,6 +14,7 @@ namespace ExpoCanina.Tests
         public void OwnersDogsAndEntriesAreEnteredThroughTheWizard()
         {
             FormMain main = Ui.StartInTrial();
+            TestDatabase.Execute("INSERT INTO Nations VALUES ('FR', 'Francia'); INSERT INTO Regions VALUES ('VDA', 'Valle d''Aosta', 'IT')");
             List<string> warnings = new List<string>();
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Iscrizioni), form =>
             {
@@ -21,6 +22,15 @@ namespace ExpoCanina.Tests
                 Button next = Ui.Find<Button>(wizard, "button_Next");
                 WizardPage owners = Ui.Page(wizard);
                 Assert.IsType<WizardPage_Proprietari>(owners);
+
+                // a region with no cities, or a nation with no regions, leaves the lists below it empty
+                ComboBox nazione = Ui.Find<ComboBox>(owners, "comboBox_Nazione"), regione = Ui.Find<ComboBox>(owners, "comboBox_Regione");
+                regione.SelectedItem = regione.Items.Cast<Region>().Single(r => r.ID == "VDA");
+                Assert.Empty(Ui.Find<ComboBox>(owners, "comboBox_Citta").Items);
+                nazione.SelectedItem = nazione.Items.Cast<Country>().Single(c => c.ID == "FR");
+                Assert.Empty(regione.Items);
+                Assert.Empty(Ui.Find<ComboBox>(owners, "comboBox_Citta").Items);
+                nazione.SelectedItem = nazione.Items.Cast<Country>().Single(c => c.ID == "IT");
 
                 // an owner with an empty name is refused with its label
                 Ui.Type(owners, "textBox_Cognome", "Rossi");

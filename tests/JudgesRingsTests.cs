@@ -102,7 +102,10 @@ namespace ExpoCanina.Tests
                 Assert.Equal("Ring già presente", Ui.Find<Label>(page, "label_Error_Name").Text);
                 AssignGroups(wizard, "Ring A", "1", "2");
                 AssignGroups(wizard, "Ring B", "3");
-                Ui.Find<Button>(wizard, "button_Cancel").PerformClick();
+                Ui.Find<Button>(wizard, "button_Next").PerformClick();
+                Ui.Find<Button>(wizard, "button_Next").PerformClick();
+                Ui.Find<Button>(wizard, "button_Finish").PerformClick();
+                Assert.False(form.Visible);
             });
             RingHandler.ResetCache();
             Assert.Equal(new[] { "Ring A:1,2", "Ring B:3" }, RingHandler.GetRingValues().Select(r => r.Nome + ":" + string.Join(",", r.ID_Raggruppamenti.OrderBy(x => x))));

@@ -111,12 +111,18 @@ namespace ExpoCanina.Tests
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.Schede), form =>
             {
                 Assert.Equal(5, Ui.Items(Ui.Find<ContainerListView>(form, "containerListView1").Items).Count(i => i.Tag is Iscrizione));
+                // a file that cannot be written gives the error, and another can be chosen
+                Ui.Find<TextBox>(form, "textBox1").Text = Path.Combine(file, "schede.rtf");
+                Ui.Answering(Ui.Find<Button>(form, "button_Save").PerformClick, box => { messages.Add(Ui.MessageText(box)); box.Close(); });
+                WaitFor(() => Ui.Find<Label>(form, "label_Text").Text == "Errore durante la generazione del documento");
+                Assert.True(Ui.Find<Panel>(form, "panel_Options").Visible);
                 Ui.Find<TextBox>(form, "textBox1").Text = file;
                 Ui.Answering(Ui.Find<Button>(form, "button_Save").PerformClick, box => { messages.Add(Ui.MessageText(box)); box.Close(); });
                 WaitFor(() => Ui.Find<Label>(form, "label_Text").Text == "Generazione documento completata");
                 form.Close();
             });
-            Assert.Equal(new[] { "In versione DEMO il nome del cane e del proprietario non saranno impostati" }, messages);
+            string demo = "In versione DEMO il nome del cane e del proprietario non saranno impostati";
+            Assert.Equal(new[] { demo, demo }, messages);
             string rtf = File.ReadAllText(file);
             Assert.StartsWith("{\\rtf1", rtf);
             // the summary table lists the entries; each entry has its own sheet, a picture

@@ -39,10 +39,16 @@ namespace ExpoCanina.Tests
         /// <summary>The number of rows of a table of the database in use.</summary>
         public static long Rows(string table)
         {
+            return (long)Execute("SELECT COUNT(*) FROM [" + table + "]");
+        }
+
+        /// <summary>Runs SQL on the database in use.</summary>
+        public static object Execute(string sql)
+        {
             using (SqliteConnection connection = new SqliteConnection("Data Source=" + Statics.Settings.ConnectionFileName.Replace('\\', '/')))
             {
                 connection.Open();
-                return (long)new SqliteCommand("SELECT COUNT(*) FROM [" + table + "]", connection).ExecuteScalar();
+                return new SqliteCommand(sql, connection).ExecuteScalar();
             }
         }
     }

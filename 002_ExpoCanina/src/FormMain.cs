@@ -172,7 +172,7 @@ namespace ExpoCanina
             _formWizardRing = new FormWizardRing();
             ReportWizardDataRing reportWizardData = new ReportWizardDataRing();
             _formWizardRing.reportWizardGiudici1.CancelWizardEvent += new ReportWizardRing.CancelWizardDelegate(reportWizardRing1_CancelWizardEvent);
-            _formWizardRing.reportWizardGiudici1.FinishWizardEvent += new ReportWizardRing.FinishWizardDelegate(reportWizardRing1_CancelWizardEvent);
+            _formWizardRing.reportWizardGiudici1.FinishWizardEvent += new ReportWizardRing.FinishWizardDelegate(reportWizardRing1_FinishWizardEvent);
             _formWizardRing.reportWizardGiudici1.PagesObject = reportWizardData;
             _formWizardRing.reportWizardGiudici1.Reset(false);
             _formWizardRing.ShowDialog();
@@ -181,7 +181,7 @@ namespace ExpoCanina
 
         private void reportWizardRing1_FinishWizardEvent()
         {
-            ReportWizardDataRing reportWizardData = (ReportWizardDataRing)this._formWizardGiudici.reportWizardGiudici1.PagesObject;
+            ReportWizardDataRing reportWizardData = (ReportWizardDataRing)this._formWizardRing.reportWizardGiudici1.PagesObject;
             this._formWizardRing.Close();
             this._formWizardRing.Dispose();
         }

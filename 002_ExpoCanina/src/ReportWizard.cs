@@ -27,6 +27,9 @@ namespace ExpoCanina
             {
                 components.Dispose();
             }
+            // The host disposes its children through here; the pages not shown are not children.
+            if (disposing && WizardPages != null)
+                foreach (WizardPage page in WizardPages) page.Dispose();
             base.Dispose(disposing);
         }
 

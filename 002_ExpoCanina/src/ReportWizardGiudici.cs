@@ -32,6 +32,9 @@ namespace ExpoCanina
             {
                 components.Dispose();
             }
+            // The host disposes its children through here; the pages not shown are not children.
+            if (disposing && WizardPages != null)
+                foreach (WizardPage page in WizardPages) page.Dispose();
             base.Dispose(disposing);
         }
 
@@ -198,7 +201,7 @@ namespace ExpoCanina
         {
             if (resetpageobject || this._PagesObject == null)
             {
-                this._PagesObject = new ReportWizardData();
+                this._PagesObject = new ReportWizardDataGiudici();
             }
             foreach (WizardPage wp in this.WizardPages)
             {
@@ -388,7 +391,7 @@ namespace ExpoCanina
             // asked.
             if (name != sender.Name)
             {
-                button_Next.Tag = GetPageByName(name);
+                button_Next.Tag = GetPageByName(name) != null ? name : null;
             }
         }
 
@@ -396,7 +399,7 @@ namespace ExpoCanina
         {
             if (name != sender.Name)
             {
-                button_Previous.Tag = GetPageByName(name);
+                button_Previous.Tag = GetPageByName(name) != null ? name : null;
             }
         }
 

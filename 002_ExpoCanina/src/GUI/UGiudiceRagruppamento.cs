@@ -105,9 +105,12 @@ namespace ExpoCanina.GUI
                 EXPOCANINA_DataStructures.RaggruppamentoGiudice r =
                     listView_Items.SelectedItems[0].Tag as EXPOCANINA_DataStructures.RaggruppamentoGiudice;
                 id = r.ID;
-                // The Tag object itself gets the current judge before it is saved.
+                // The Tag object itself gets the current judge before it is saved, and gets its
+                // own back if the save fails.
+                EXPOCANINA_DataStructures.Giudice previous = r.Giudice;
                 r.Giudice = _Giudice;
                 output = EXPOCANINA_DataBaseInterop.RaggruppamentiHandler.Insert(r);
+                if (!output) r.Giudice = previous;
             }
 
             if (output)

@@ -448,6 +448,9 @@ namespace ExpoCanina.GUI
                 int ind = 0;
                 foreach (Iscrizione theIscrizione in iList)
                 {
+                    // A newer save has asked this one to stop.
+                    if (((BackgroundWorker)sender).CancellationPending)
+                        break;
                     // If Modify throws, no progress report is sent for that entry, so its row
                     // keeps the gray pending colour, while the whole run still ends as failed.
                     bool result = false;

@@ -93,6 +93,7 @@ namespace ExpoCanina.GUI
         private void comboBox_Nazione_SelectedIndexChanged(object sender, EventArgs e)
         {
             comboBox_Regione.Items.Clear();
+            comboBox_Citta.Items.Clear();
 
             Country nation = comboBox_Nazione.SelectedItem as Country;
 
@@ -102,9 +103,10 @@ namespace ExpoCanina.GUI
                 comboBox_Regione.Items.Add(regItem);
             }
 
-            // This raises the region handler, which loads cities. With no regions for the nation,
-            // index 0 throws ArgumentOutOfRangeException; only during Load is it swallowed.
-            comboBox_Regione.SelectedIndex = 0;
+            // This raises the region handler, which loads cities. A nation with no regions leaves
+            // both lists empty.
+            if (comboBox_Regione.Items.Count > 0)
+                comboBox_Regione.SelectedIndex = 0;
         }
 
         private void comboBox_Regione_SelectedIndexChanged(object sender, EventArgs e)
@@ -120,7 +122,8 @@ namespace ExpoCanina.GUI
                 comboBox_Citta.Items.Add(cityItem);
             }
 
-            comboBox_Citta.SelectedIndex = 0;
+            if (comboBox_Citta.Items.Count > 0)
+                comboBox_Citta.SelectedIndex = 0;
         }
 
         private bool ValidateInputs()

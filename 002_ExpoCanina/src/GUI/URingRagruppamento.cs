@@ -96,8 +96,10 @@ namespace ExpoCanina.GUI
                 Raggruppamento Raggruppamento = listView_Items.SelectedItems[0].Tag as Raggruppamento;
                 raggruppamento_ID = Raggruppamento.ID;
 
+                Ring previous = Raggruppamento.Ring;
                 Raggruppamento.Ring = _Ring;
                 OK = RingHandler.InsertRing_Raggruppamento(_Ring.ID, Raggruppamento.ID);
+                if (!OK) Raggruppamento.Ring = previous;
             }
 
             if (OK)

@@ -231,6 +231,7 @@ namespace ExpoCanina.Output.GUI
                 progressBar1.Minimum = 0;
                 progressBar1.Maximum = 100;
                 progressBar1.Value = 0;
+                panel_Options.Visible = true;
 
             }
         }

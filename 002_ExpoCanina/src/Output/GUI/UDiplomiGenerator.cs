@@ -547,6 +547,7 @@ namespace ExpoCanina.Output.GUI
                 this.progressBar1.Minimum = 0;
                 this.progressBar1.Maximum = 100;
                 this.progressBar1.Value = 0;
+                this.panel_Options.Visible = true;
             }
         }
 

@@ -454,6 +454,7 @@ namespace ExpoCanina.Output.GUI
                 this.progressBar1.Maximum = 100;
                 // An empty bar marks the failed run.
                 this.progressBar1.Value = 0;
+                panel_Options.Visible = true;
 
             }
         }
