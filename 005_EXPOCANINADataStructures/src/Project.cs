@@ -33,6 +33,10 @@ namespace EXPOCANINA_DataStructures
 		}
 		protected void CopyData(Project item)
 		{
+			_Picture = item._Picture;
+			_Mostra = item._Mostra;
+			_User = item._User;
+			_Esposizione = item._Esposizione;
 		}
 		[System.Xml.Serialization.XmlElement("Mostra")]
 		public Mostra Mostra

@@ -98,5 +98,10 @@ namespace EXPOCANINA_DataStructures
 			// Return true if the fields match:
 			return _ID == p._ID;
 		}
+
+		public override int GetHashCode()
+		{
+			return _ID == null ? 0 : _ID.GetHashCode();
+		}
 	}
 }

@@ -99,7 +99,7 @@ namespace EXPOCANINA_DataStructures
 
 		public override int GetHashCode()
 		{
-			return base.GetHashCode();
+			return _ID == null ? 0 : _ID.GetHashCode();
 		}
 	
 		// Operators

@@ -11,7 +11,6 @@ namespace EXPOCANINA_DataStructures
 		protected Project _Project=new Project();
 		protected string _ConnectionString=string.Empty;
 		protected string _ConnectionFileName=string.Empty;
-        [System.Xml.Serialization.XmlIgnore()]
 		private string _StringCryptorPassPhrase="YOUR_PASSPHRASE";
 		protected string _EmailAccountSender=string.Empty;
 		protected string _EmailAccountMail=string.Empty;
@@ -32,8 +31,8 @@ namespace EXPOCANINA_DataStructures
 			return o;
 		} 
 		/// <summary>
-		/// Project is deep-cloned so that editing the copy leaves the source untouched; a null
-		/// source project becomes a new empty one.
+		/// Project is cloned, so that replacing its parts in the copy leaves the source untouched;
+		/// a null source project becomes a new empty one.
 		/// </summary>
 		protected void CopyData(Settings item)
 		{
@@ -42,6 +41,13 @@ namespace EXPOCANINA_DataStructures
 			}else{
 				_Project = new Project();
 			}
+			_ConnectionString = item._ConnectionString;
+			_ConnectionFileName = item._ConnectionFileName;
+			_StringCryptorPassPhrase = item._StringCryptorPassPhrase;
+			_EmailAccountSender = item._EmailAccountSender;
+			_EmailAccountMail = item._EmailAccountMail;
+			_EmailAccountPassword = item._EmailAccountPassword;
+			_EmailAccountSMtpServer = item._EmailAccountSMtpServer;
 		}
 		[System.Xml.Serialization.XmlElement("Project")]		
 		public Project Project
@@ -74,6 +80,7 @@ namespace EXPOCANINA_DataStructures
 				 _ConnectionFileName = value;
 			}
 		}
+		[System.Xml.Serialization.XmlIgnore()]
 		public string StringCryptorPassPhrase
 		{
 			get { return _StringCryptorPassPhrase; }
