@@ -35,7 +35,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // call
@@ -79,7 +79,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // call
@@ -123,7 +123,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // call
@@ -172,7 +172,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // create a web service mostra
@@ -189,7 +189,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // call
@@ -265,7 +265,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // create a web service mostra
@@ -282,7 +282,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // call
@@ -326,7 +326,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             // create a web service mostra
@@ -343,7 +343,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             WebServiceExpoCanina.WSOperationResult res = null;
@@ -390,7 +390,7 @@ namespace EXPOCANINA_Web
             }
             catch
             {
-                new WSException("Errore lato client");
+                throw new WSException("Errore lato client");
             }
 
             WebServiceExpoCanina.WSOperationResult res = null;
