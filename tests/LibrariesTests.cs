@@ -4,6 +4,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Net.Sockets;
 using System.Threading;
 using System.Web;
@@ -68,6 +69,7 @@ namespace ExpoCanina.Tests
             Assert.Equal(new byte[] { 0xFF, 0xD8 }, new[] { head[0], head[1] });
             Assert.False(ImageUtilitities.Save(square, new ImageSaverParams { filePath = "/nonexistent-folder/x.png" }));
             Assert.False(ImageUtilitities.Save(square, new ImageSaverParams { filePath = Path.Combine(Path.GetTempPath(), "x.tiff") }));
+            Assert.Equal(new[] { "photo", "photo", "photo" }, new[] { @"C:\foto\Photo.JPG", @"C:\foto\Photo", @"C:\foto.2026\Photo" }.Select(GenericUtilitties.getfilenamenoext));
         }
 
         [Fact]
@@ -75,10 +77,13 @@ namespace ExpoCanina.Tests
         {
             MailSender.MailSender sender = new MailSender.MailSender();
             sender.SetFrom("segreteria@expocanina.example");
-            sender.SetTo(new List<string> { "a@expocanina.example", "b@expocanina.example" });
+            List<string> to = new List<string> { "a@expocanina.example", "b@expocanina.example" };
+            sender.SetTo(to);
             sender.SetMesage("Iscrizione confermata");
             Assert.False(sender.Send());
             sender.SetSubJect("Conferma");
+            // the same list given again keeps its recipients
+            sender.SetTo(to);
 
             // Debian's aiosmtpd on this machine, writing what it receives into a maildir
             string maildir = Path.Combine(Path.GetTempPath(), "maildir-" + Guid.NewGuid().ToString("N"));

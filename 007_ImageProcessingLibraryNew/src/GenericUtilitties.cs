@@ -41,10 +41,10 @@ namespace ImageProcessingLibraryNew
             string _ext = "";
             int _len = filename.Length;
             int _idx = filename.LastIndexOf("\\") + 1;
-            // Drops the extension plus one for its dot, e.g. "C:\\a\\Photo.JPG" gives "photo". A
-            // name without a dot takes one character too many off, and a folder dot after the last
-            // backslash is ignored here.
-            _ext = filename.Substring(_idx, (_len - _idx) - getextension(filename).Length - 1).ToLower();
+            // Drops the extension and its dot, e.g. "C:\\a\\Photo.JPG" gives "photo"; a name
+            // without a dot after the last backslash comes back whole.
+            int _dot = filename.LastIndexOf(".");
+            _ext = filename.Substring(_idx, (_dot >= _idx ? _dot : _len) - _idx).ToLower();
             return _ext;
         }
 

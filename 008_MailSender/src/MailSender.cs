@@ -27,7 +27,8 @@ namespace MailSender
         public void SetTo(List<string> value)
         {
             To.Clear();
-            To = value;
+            // A copy, so that the caller's list is never the one cleared.
+            To = new List<string>(value);
         }
 
         public bool Send()
