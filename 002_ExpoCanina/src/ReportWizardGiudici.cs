@@ -121,7 +121,7 @@ namespace ExpoCanina
             InitializeComponent();
             // This assigns the field rather than the property, so no pages are built here.
             // Initialize finds the list empty and the panel stays blank until PagesObject is set.
-            this._PagesObject = new ReportWizardDataGiudici();
+            this._PagesObject = NewPagesObject();
             this.WizardPages = new List<WizardPage>();
             Initialize();
         }
@@ -148,18 +148,34 @@ namespace ExpoCanina
             }
             if (wizardobj != null)
             {
-                ReportWizardDataGiudici wData = wizardobj as ReportWizardDataGiudici;
-                // Only a ReportWizardDataGiudici yields pages. Any other object leaves the list
-                // empty and nothing is shown.
-                if (wData != null)
-                {
-                    AddNewPage(new WizardPage_FirstGiudici());
-                    AddNewPage(new WizardPage_Giudici());
-                    AddNewPage(new WizardPage_GiudiceRaggruppamento());
-                    AddNewPage(new WizardPage_LastGiudici());
-                }
+                AddPages(wizardobj);
             }
             Initialize();
+        }
+
+        /// <summary>
+        /// The data object the wizard starts with
+        /// </summary>
+        protected virtual object NewPagesObject()
+        {
+            return new ReportWizardDataGiudici();
+        }
+
+        /// <summary>
+        /// The pages for the data object; a derived wizard names its own.
+        /// </summary>
+        protected virtual void AddPages(object wizardobj)
+        {
+            ReportWizardDataGiudici wData = wizardobj as ReportWizardDataGiudici;
+            // Only a ReportWizardDataGiudici yields pages. Any other object leaves the list
+            // empty and nothing is shown.
+            if (wData != null)
+            {
+                AddNewPage(new WizardPage_FirstGiudici());
+                AddNewPage(new WizardPage_Giudici());
+                AddNewPage(new WizardPage_GiudiceRaggruppamento());
+                AddNewPage(new WizardPage_LastGiudici());
+            }
         }
 
         private void Initialize()
@@ -201,7 +217,7 @@ namespace ExpoCanina
         {
             if (resetpageobject || this._PagesObject == null)
             {
-                this._PagesObject = new ReportWizardDataGiudici();
+                this._PagesObject = NewPagesObject();
             }
             foreach (WizardPage wp in this.WizardPages)
             {
