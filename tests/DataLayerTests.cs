@@ -39,7 +39,7 @@ namespace ExpoCanina.Tests
             Iscrizione entry = Sample.Entry("I1", dog);
             entry.Note = "ottimo";
             Assert.True(IscrizioniHandler.Modify(entry));
-            Assert.Equal("ottimo", IscrizioniHandler.GetIscrzione("I1").Note);
+            Assert.Equal("ottimo", IscrizioniHandler.GetIscrizione("I1").Note);
         }
 
         [Fact]

@@ -76,7 +76,7 @@ namespace ExpoCanina.Tests
             Assert.Equal(new[] { "Selezionare un proprietario" }, warnings.Where(w => w != "Attenzione"));
 
             IscrizioniHandler.ResetCache();
-            List<Iscrizione> iscrizioni = IscrizioniHandler.GetIscrzioni().OrderBy(i => i.Progressivo).ToList();
+            List<Iscrizione> iscrizioni = IscrizioniHandler.GetIscrizioni().OrderBy(i => i.Progressivo).ToList();
             Assert.Equal(new[] { "1", "2" }, iscrizioni.Select(i => i.Progressivo));
             Assert.Equal(new[] { "Argo", "Fido" }, iscrizioni.Select(i => i.Cane.Nome));
             Assert.All(iscrizioni, i => Assert.Equal("Rossi", i.Cane.Proprietario.Cognome));

@@ -92,11 +92,11 @@ namespace ExpoCanina.Tests
             CoppieHandler.ResetCache();
             Coppia coppia = CoppieHandler.GetCoppie().Single();
             Assert.Equal(new[] { "I1", "I2" }, coppia.Iscrizioni.Select(i => i.ID).OrderBy(id => id));
-            Assert.Equal(new[] { "I2" }, CoppieHandler.InCoppiaCon(IscrizioniHandler.GetIscrzione("I1")).Select(i => i.ID).Where(id => id != "I1"));
+            Assert.Equal(new[] { "I2" }, CoppieHandler.InCoppiaCon(IscrizioniHandler.GetIscrizione("I1")).Select(i => i.ID).Where(id => id != "I1"));
             // an entry made after the pairs were read is found in its pair
             Iscrizione late = Sample.Entry("I6", Sample.Dog("C6", "Cane6", ProprietariHandler.GetProprietario("P1")), "Coppie");
-            Assert.True(CoppieHandler.Insert(new Coppia { ID = "new", Iscrizioni = new List<Iscrizione> { IscrizioniHandler.GetIscrzione("I5"), late } }));
-            Assert.Equal(new[] { "I6" }, CoppieHandler.InCoppiaCon(IscrizioniHandler.GetIscrzione("I5")).Select(i => i.ID));
+            Assert.True(CoppieHandler.Insert(new Coppia { ID = "new", Iscrizioni = new List<Iscrizione> { IscrizioniHandler.GetIscrizione("I5"), late } }));
+            Assert.Equal(new[] { "I6" }, CoppieHandler.InCoppiaCon(IscrizioniHandler.GetIscrizione("I5")).Select(i => i.ID));
             main.Close();
         }
 
@@ -167,7 +167,7 @@ namespace ExpoCanina.Tests
                 form.Close();
             });
             IscrizioniHandler.ResetCache();
-            Iscrizione first = IscrizioniHandler.GetIscrzioni().Single(i => i.Posizione.ID == "1");
+            Iscrizione first = IscrizioniHandler.GetIscrizioni().Single(i => i.Posizione.ID == "1");
             Assert.Equal("ECC", first.Giudizio.ID);
             Assert.Equal("Y", first.CAC);
             main.Close();

@@ -92,7 +92,7 @@ namespace ExpoCanina.Tests
             List<string> seen = Ui.Answering(Ui.Menu(main, "Cancella dati Mostra").PerformClick,
                 form => Ui.Click(form, form.Text == "Conferma cancellazione" ? "Yes" : "OK"));
             Assert.Equal(new[] { "Conferma cancellazione", "" }, seen);
-            Assert.Empty(IscrizioniHandler.GetIscrzioni());
+            Assert.Empty(IscrizioniHandler.GetIscrizioni());
             Assert.Empty(ClassificaHandler.GetImageObjects());
             Assert.Single(ProprietariHandler.GetProprietari());
             // the pairs and the pictures' links went with their entries

@@ -103,7 +103,7 @@ namespace ExpoCanina.Tests
             i.Posizione = new Posizione(); i.Posizione.ID = posizione;
             i.Progressivo = IscrizioniHandler.GetNextProgressivo();
             Assert.True(IscrizioniHandler.Insert(i));
-            return IscrizioniHandler.GetIscrzione(id);
+            return IscrizioniHandler.GetIscrizione(id);
         }
     }
 }

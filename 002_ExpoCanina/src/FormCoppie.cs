@@ -43,7 +43,7 @@ namespace ExpoCanina
         {
             List<Coppia> coppie = CoppieHandler.GetCoppie();
             listView_Items.Items.Clear();
-            foreach (Iscrizione i in IscrizioniHandler.GetIscrzioniCoppie())
+            foreach (Iscrizione i in IscrizioniHandler.GetIscrizioniCoppie())
             {
                 ListViewItem lwi = new ListViewItem(i.Progressivo);
                 lwi.Tag = i;

@@ -131,8 +131,8 @@ namespace EXPOCANINA_DataBaseInterop
 			
 			// ID_Cane is the last placeholder because it belongs to the WHERE clause, so its
 			// parameter must be added last.
-			string insertString = "UPDATE [Cani] SET [Nome] = ? ,[ID_Razza] = ?,[ID_Proprietario] = ?,[ID_Sex] = ?,[DataNascita] = ?,[Tatuaggio] = ?,[Microchip] = ?,[LOI] = ? WHERE [ID_Cane] = ? ";
-			OleDbCommand cmd = new OleDbCommand (insertString, conn);
+			string updateString = "UPDATE [Cani] SET [Nome] = ? ,[ID_Razza] = ?,[ID_Proprietario] = ?,[ID_Sex] = ?,[DataNascita] = ?,[Tatuaggio] = ?,[Microchip] = ?,[LOI] = ? WHERE [ID_Cane] = ? ";
+			OleDbCommand cmd = new OleDbCommand (updateString, conn);
 			cmd.Parameters.Add ("Nome", OleDbType.Char).Value = item.Nome;
 			cmd.Parameters.Add ("ID_Razza", OleDbType.Char).Value = item.Razza.ID;
 			cmd.Parameters.Add ("ID_Proprietario", OleDbType.Char).Value = item.Proprietario.ID;
@@ -178,9 +178,9 @@ namespace EXPOCANINA_DataBaseInterop
 			OleDbConnection conn = new OleDbConnection (connString);
 			conn.Open ();
 
-			string insertString = "DELETE FROM [Cani] WHERE ID_Cane = ?";
+			string deleteString = "DELETE FROM [Cani] WHERE ID_Cane = ?";
 			
-			OleDbCommand cmd = new OleDbCommand (insertString, conn);
+			OleDbCommand cmd = new OleDbCommand (deleteString, conn);
 			cmd.Parameters.Add ("ID_Cane", OleDbType.Char).Value = item.ID;
 			try {
 				cmd.ExecuteNonQuery ();

@@ -23,7 +23,7 @@ namespace EXPOCANINA_DataBaseInterop
         private static void FillCache()
         {
             if (_Iscrizioni == null)
-                _Iscrizioni = IscrizioniHandler.GetIscrzioni();
+                _Iscrizioni = IscrizioniHandler.GetIscrizioni();
 
             if (_Raggruppamenti == null)
                 _Raggruppamenti = RaggruppamentiHandler.GetAllRaggruppamentiValues();
@@ -47,12 +47,12 @@ namespace EXPOCANINA_DataBaseInterop
             {
                 // Serializing with the runtime type lets a subclass of ImageObject be written, but
                 // DeserializeData reads only the ImageObject type back.
-                XmlSerializer xmlSerializer1 = new XmlSerializer(item.GetType());
-                StringWriter stringWriter1 = new StringWriter();
-                xmlSerializer1.Serialize(stringWriter1, item);
-                serializedXml = stringWriter1.ToString();
-                stringWriter1.Close();
-                stringWriter1.Dispose();
+                XmlSerializer xmlSerializer = new XmlSerializer(item.GetType());
+                StringWriter stringWriter = new StringWriter();
+                xmlSerializer.Serialize(stringWriter, item);
+                serializedXml = stringWriter.ToString();
+                stringWriter.Close();
+                stringWriter.Dispose();
             }
             catch (Exception ex)
             {
@@ -72,11 +72,11 @@ namespace EXPOCANINA_DataBaseInterop
             ImageObject item = null;
             try
             {
-                XmlSerializer deserializer1 = new XmlSerializer(typeof(ImageObject));
-                StringReader stringReader1 = new StringReader(serializedXml);
-                item = (ImageObject)deserializer1.Deserialize(stringReader1);
-                stringReader1.Close();
-                stringReader1.Dispose();
+                XmlSerializer deserializer = new XmlSerializer(typeof(ImageObject));
+                StringReader stringReader = new StringReader(serializedXml);
+                item = (ImageObject)deserializer.Deserialize(stringReader);
+                stringReader.Close();
+                stringReader.Dispose();
             }
             catch (Exception ex)
             {
@@ -87,7 +87,7 @@ namespace EXPOCANINA_DataBaseInterop
         #endregion
 
         #region Insert
-        public static bool Insert(Iscrizione iscrizone, ImageObject item)
+        public static bool Insert(Iscrizione iscrizione, ImageObject item)
         {
             if (Statics.Settings == null)
                 throw new Exception("No config");
@@ -95,10 +95,10 @@ namespace EXPOCANINA_DataBaseInterop
             if (Statics.Settings.ConnectionString == null || Statics.Settings.ConnectionString == String.Empty)
                 throw new Exception("No config");
 
-            if (iscrizone == null)
+            if (iscrizione == null)
                 throw new Exception("No iscrizione");
 
-            if (iscrizone.ID == null)
+            if (iscrizione.ID == null)
                 throw new Exception("No iscrizione id");
 
             if (item == null)
@@ -108,12 +108,10 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No item id");
 
 
-            //Serilize
+            // Serialize
             string serializedXml = SerializeData(item);
 
-            // Despite its name, this flag is true on success and false when an OleDbException was
-            // caught; the method returns it as the outcome.
-            bool exceptionOccoured = true;
+            bool success = true;
             string connectionString = Statics.Settings.ConnectionString;
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             myConnection.Open();
@@ -129,7 +127,7 @@ namespace EXPOCANINA_DataBaseInterop
             }
             catch (OleDbException ex)
             {
-                exceptionOccoured = false;
+                success = false;
             }
             finally
             {
@@ -138,21 +136,21 @@ namespace EXPOCANINA_DataBaseInterop
 
             // The same connection object is opened again for the link insert. A failure here
             // leaves the picture row in Immagini_Classifica without a link.
-            if (exceptionOccoured)
+            if (success)
             {
                 //Try to insert ID...
                 myConnection.Open();
                 queryString = "INSERT INTO [Immagini_Iscrizioni] ([ID_Immagine], [ID_Iscrizione]) VALUES (?, ?)";
                 myCommand = new OleDbCommand(queryString, myConnection);
                 myCommand.Parameters.Add("ID_Immagine", OleDbType.Char).Value = item.ID;
-                myCommand.Parameters.Add("ID_Iscrizione", OleDbType.Char).Value = iscrizone.ID;
+                myCommand.Parameters.Add("ID_Iscrizione", OleDbType.Char).Value = iscrizione.ID;
                 try
                 {
                     myCommand.ExecuteNonQuery();
                 }
                 catch (OleDbException ex)
                 {
-                    exceptionOccoured = false;
+                    success = false;
                 }
                 finally
                 {
@@ -161,14 +159,14 @@ namespace EXPOCANINA_DataBaseInterop
             }
 
 
-            return exceptionOccoured;
+            return success;
         }
 
         /// <summary>
         /// Same as Insert for an entry, but links the picture through Immagini_BIS so it is stored
         /// as the best in show picture rather than the entry's ranking picture.
         /// </summary>
-        public static bool InsertBIS(Iscrizione iscrizone, ImageObject item)
+        public static bool InsertBIS(Iscrizione iscrizione, ImageObject item)
         {
             if (Statics.Settings == null)
                 throw new Exception("No config");
@@ -176,10 +174,10 @@ namespace EXPOCANINA_DataBaseInterop
             if (Statics.Settings.ConnectionString == null || Statics.Settings.ConnectionString == String.Empty)
                 throw new Exception("No config");
 
-            if (iscrizone == null)
+            if (iscrizione == null)
                 throw new Exception("No iscrizione");
 
-            if (iscrizone.ID == null)
+            if (iscrizione.ID == null)
                 throw new Exception("No iscrizione id");
 
             if (item == null)
@@ -189,10 +187,10 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No item id");
 
 
-            //Serilize
+            // Serialize
             string serializedXml = SerializeData(item);
 
-            bool exceptionOccoured = true;
+            bool success = true;
             string connectionString = Statics.Settings.ConnectionString;
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             myConnection.Open();
@@ -206,28 +204,28 @@ namespace EXPOCANINA_DataBaseInterop
             }
             catch (OleDbException ex)
             {
-                exceptionOccoured = false;
+                success = false;
             }
             finally
             {
                 myConnection.Close();
             }
 
-            if (exceptionOccoured)
+            if (success)
             {
                 //Try to insert ID...
                 myConnection.Open();
                 queryString = "INSERT INTO [Immagini_BIS] ([ID_Immagine], [ID_Iscrizione]) VALUES (?, ?)";
                 myCommand = new OleDbCommand(queryString, myConnection);
                 myCommand.Parameters.Add("ID_Immagine", OleDbType.Char).Value = item.ID;
-                myCommand.Parameters.Add("ID_Iscrizione", OleDbType.Char).Value = iscrizone.ID;
+                myCommand.Parameters.Add("ID_Iscrizione", OleDbType.Char).Value = iscrizione.ID;
                 try
                 {
                     myCommand.ExecuteNonQuery();
                 }
                 catch (OleDbException ex)
                 {
-                    exceptionOccoured = false;
+                    success = false;
                 }
                 finally
                 {
@@ -236,7 +234,7 @@ namespace EXPOCANINA_DataBaseInterop
             }
 
 
-            return exceptionOccoured;
+            return success;
         }
 
         /// <summary>
@@ -264,10 +262,10 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No item id");
 
 
-            //Serilize
+            // Serialize
             string serializedXml = SerializeData(item);
 
-            bool exceptionOccoured = true;
+            bool success = true;
             string connectionString = Statics.Settings.ConnectionString;
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             myConnection.Open();
@@ -281,14 +279,14 @@ namespace EXPOCANINA_DataBaseInterop
             }
             catch (OleDbException ex)
             {
-                exceptionOccoured = false;
+                success = false;
             }
             finally
             {
                 myConnection.Close();
             }
 
-            if (exceptionOccoured)
+            if (success)
             {
                 //Try to insert ID...
                 myConnection.Open();
@@ -302,7 +300,7 @@ namespace EXPOCANINA_DataBaseInterop
                 }
                 catch (OleDbException ex)
                 {
-                    exceptionOccoured = false;
+                    success = false;
                 }
                 finally
                 {
@@ -311,7 +309,7 @@ namespace EXPOCANINA_DataBaseInterop
             }
 
 
-            return exceptionOccoured;
+            return success;
         }
         #endregion
 
@@ -322,7 +320,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// </summary>
         public static bool Modify(ImageObject item)
         {
-            //Serilize
+            // Serialize
             if (Statics.Settings == null)
                 throw new Exception("No config");
 
@@ -351,7 +349,7 @@ namespace EXPOCANINA_DataBaseInterop
 
             string serializedXml = SerializeData(item);
 
-            bool exceptionOccoured = true;
+            bool success = true;
 
 
             string connectionString = Statics.Settings.ConnectionString;
@@ -368,14 +366,14 @@ namespace EXPOCANINA_DataBaseInterop
             }
             catch (OleDbException ex)
             {
-                exceptionOccoured = false;
+                success = false;
             }
             finally
             {
                 myConnection.Close();
             }
 
-            return exceptionOccoured;
+            return success;
         }
         #endregion
 
@@ -398,7 +396,7 @@ namespace EXPOCANINA_DataBaseInterop
             if (item.ID == null)
                 throw new Exception("No item id");
 
-            bool exceptionOccoured = true;
+            bool success = true;
 
             string connectionString = Statics.Settings.ConnectionString;
             OleDbConnection myConnection = new OleDbConnection(connectionString);
@@ -412,14 +410,14 @@ namespace EXPOCANINA_DataBaseInterop
             }
             catch (OleDbException ex)
             {
-                exceptionOccoured = false;
+                success = false;
             }
             finally
             {
                 myConnection.Close();
             }
 
-            return exceptionOccoured;
+            return success;
         }
 
         /// <summary>
@@ -433,7 +431,7 @@ namespace EXPOCANINA_DataBaseInterop
             if (Statics.Settings.ConnectionString == null || Statics.Settings.ConnectionString == String.Empty)
                 throw new Exception("No config");
 
-            bool exceptionOccoured = true;
+            bool success = true;
 
             string connectionString = Statics.Settings.ConnectionString;
             OleDbConnection myConnection = new OleDbConnection(connectionString);
@@ -446,14 +444,14 @@ namespace EXPOCANINA_DataBaseInterop
             }
             catch (OleDbException ex)
             {
-                exceptionOccoured = false;
+                success = false;
             }
             finally
             {
                 myConnection.Close();
             }
 
-            return exceptionOccoured;
+            return success;
         }
         #endregion
 
@@ -592,7 +590,7 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No config");
 
             string connectionString = Statics.Settings.ConnectionString;
-            string tempImageObjects = "";
+            string imageID = "";
 
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             try
@@ -606,8 +604,7 @@ namespace EXPOCANINA_DataBaseInterop
                 while (myReader.Read())
                 {
                     //Get Image ID
-                    string item = myReader.GetString(0);
-                    tempImageObjects = item;
+                    imageID = myReader.GetString(0);
                 }
                 myReader.Close();
             }
@@ -620,7 +617,7 @@ namespace EXPOCANINA_DataBaseInterop
                 myConnection.Close();
             }
 
-            return tempImageObjects;
+            return imageID;
         }
 
         /// <summary>
@@ -635,7 +632,7 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No config");
 
             string connectionString = Statics.Settings.ConnectionString;
-            string tempImageObjects = "";
+            string imageID = "";
 
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             try
@@ -649,8 +646,7 @@ namespace EXPOCANINA_DataBaseInterop
                 while (myReader.Read())
                 {
                     //Get Image ID
-                    string item = myReader.GetString(0);
-                    tempImageObjects = item;
+                    imageID = myReader.GetString(0);
                 }
                 myReader.Close();
             }
@@ -663,7 +659,7 @@ namespace EXPOCANINA_DataBaseInterop
                 myConnection.Close();
             }
 
-            return tempImageObjects;
+            return imageID;
         }
 
         /// <summary>
@@ -679,7 +675,7 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No config");
 
             string connectionString = Statics.Settings.ConnectionString;
-            List<string> tempImageObjects = new List<string>();
+            List<string> imageIDs = new List<string>();
 
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             try
@@ -692,8 +688,7 @@ namespace EXPOCANINA_DataBaseInterop
                 while (myReader.Read())
                 {
                     //Get Image ID
-                    string item = myReader.GetString(0);
-                    tempImageObjects.Add(item);
+                    imageIDs.Add(myReader.GetString(0));
                 }
                 myReader.Close();
             }
@@ -706,7 +701,7 @@ namespace EXPOCANINA_DataBaseInterop
                 myConnection.Close();
             }
 
-            return tempImageObjects;
+            return imageIDs;
         }
         #endregion
 
@@ -724,7 +719,7 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No config");
 
             string connectionString = Statics.Settings.ConnectionString;
-            List<string> tempImageObjects = new List<string>();
+            List<string> imageIDs = new List<string>();
 
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             try
@@ -737,8 +732,7 @@ namespace EXPOCANINA_DataBaseInterop
                 while (myReader.Read())
                 {
                     //Get Image ID
-                    string item = myReader.GetString(0);
-                    tempImageObjects.Add(item);
+                    imageIDs.Add(myReader.GetString(0));
                 }
                 myReader.Close();
             }
@@ -751,7 +745,7 @@ namespace EXPOCANINA_DataBaseInterop
                 myConnection.Close();
             }
 
-            return tempImageObjects;
+            return imageIDs;
         }
 
         /// <summary>
@@ -767,7 +761,7 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No config");
 
             string connectionString = Statics.Settings.ConnectionString;
-            string tempImageObjects = "";
+            string imageID = "";
 
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             try
@@ -781,8 +775,7 @@ namespace EXPOCANINA_DataBaseInterop
                 while (myReader.Read())
                 {
                     //Get Image ID
-                    string item = myReader.GetString(0);
-                    tempImageObjects = item;
+                    imageID = myReader.GetString(0);
                 }
                 myReader.Close();
             }
@@ -795,7 +788,7 @@ namespace EXPOCANINA_DataBaseInterop
                 myConnection.Close();
             }
 
-            return tempImageObjects;
+            return imageID;
         }
         #endregion
 
@@ -813,7 +806,7 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No config");
 
             string connectionString = Statics.Settings.ConnectionString;
-            string tempImageObjects = "";
+            string imageID = "";
 
             OleDbConnection myConnection = new OleDbConnection(connectionString);
             try
@@ -828,7 +821,7 @@ namespace EXPOCANINA_DataBaseInterop
                 while (myReader.Read())
                 {
                     //Get Image ID
-                    tempImageObjects = myReader.GetString(0);
+                    imageID = myReader.GetString(0);
                 }
                 myReader.Close();
             }
@@ -841,7 +834,7 @@ namespace EXPOCANINA_DataBaseInterop
                 myConnection.Close();
             }
 
-            return tempImageObjects;
+            return imageID;
         }
         #endregion
 

@@ -32,7 +32,7 @@ namespace EXPOCANINA_DataBaseInterop
 		{
 			if(_Iscrizioni == null)
 			{
-                _Iscrizioni = IscrizioniHandler.GetIscrzioni();
+                _Iscrizioni = IscrizioniHandler.GetIscrizioni();
 			}
 		}
 
@@ -75,15 +75,15 @@ namespace EXPOCANINA_DataBaseInterop
 
             string coppiaID = item.ID;
 
-            Coppia existSingCoppia = GetCoppia(item.ID);
-            if (existSingCoppia.Iscrizioni.Count == 0)
+            Coppia existingCoppia = GetCoppia(item.ID);
+            if (existingCoppia.Iscrizioni.Count == 0)
             {
                 //coppia non esiste
                 coppiaID = GetCoppiaID();
-                existSingCoppia.ID = coppiaID;
+                existingCoppia.ID = coppiaID;
             }
-            existSingCoppia.ID = coppiaID;
-            existSingCoppia.Iscrizioni = item.Iscrizioni;
+            existingCoppia.ID = coppiaID;
+            existingCoppia.Iscrizioni = item.Iscrizioni;
 
             // Delete with an unknown ID removes nothing but still returns true, so the insert goes
             // ahead for a new pair.
@@ -96,12 +96,12 @@ namespace EXPOCANINA_DataBaseInterop
             string connString = Statics.Settings.ConnectionString;
             OleDbConnection conn = new OleDbConnection(connString);
             conn.Open();
-            foreach(Iscrizione singIsc in existSingCoppia.Iscrizioni)
+            foreach(Iscrizione iscrizione in existingCoppia.Iscrizioni)
             {
                 string query = "INSERT INTO [Coppie] ([ID_Coppia], [ID_Iscrizione]) VALUES (?, ?)";
                 OleDbCommand insertCommand = new OleDbCommand(query, conn);
-                insertCommand.Parameters.Add("ID_Coppia", OleDbType.Char).Value = existSingCoppia.ID; ;
-                insertCommand.Parameters.Add("ID_Iscrizione", OleDbType.Char).Value = singIsc.ID;
+                insertCommand.Parameters.Add("ID_Coppia", OleDbType.Char).Value = existingCoppia.ID;
+                insertCommand.Parameters.Add("ID_Iscrizione", OleDbType.Char).Value = iscrizione.ID;
                 try
                 {
                     insertCommand.ExecuteNonQuery();
@@ -111,7 +111,7 @@ namespace EXPOCANINA_DataBaseInterop
                     success = false;
                     // A failed insert removes the rows already written under the pair's code,
                     // generated or not, and stops, so no partial pair stays.
-                    Delete(existSingCoppia);
+                    Delete(existingCoppia);
                     break;
                 }
             }
@@ -141,11 +141,11 @@ namespace EXPOCANINA_DataBaseInterop
             OleDbConnection conn = new OleDbConnection(connString);
             conn.Open();
             string query = "DELETE FROM [Coppie] WHERE ID_Coppia = ?";
-            OleDbCommand insertCommand = new OleDbCommand(query, conn);
-            insertCommand.Parameters.Add("ID_Coppia", OleDbType.Char).Value = item.ID;
+            OleDbCommand deleteCommand = new OleDbCommand(query, conn);
+            deleteCommand.Parameters.Add("ID_Coppia", OleDbType.Char).Value = item.ID;
             try
             {
-                insertCommand.ExecuteNonQuery();
+                deleteCommand.ExecuteNonQuery();
             }
             catch (OleDbException)
             {
@@ -414,13 +414,12 @@ namespace EXPOCANINA_DataBaseInterop
                 {
                     if (item.ID == ID)
                     {
-                        Iscrizione retValue = item;
-                        return retValue;
+                        return item;
                     }
                 }
             }
             // An entry added after the cache was loaded is read from the database.
-            return IscrizioniHandler.GetIscrzione(ID);
+            return IscrizioniHandler.GetIscrizione(ID);
         }
 
         #endregion

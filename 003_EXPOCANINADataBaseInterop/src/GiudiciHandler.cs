@@ -102,10 +102,10 @@ namespace EXPOCANINA_DataBaseInterop
             // false.
             conn.Open();
 
-            string insertSql =
+            string deleteSql =
                 "DELETE FROM [Giudici] WHERE ID_Giudice = ?";
 
-            OleDbCommand oleDbCommand = new OleDbCommand(insertSql, conn);
+            OleDbCommand oleDbCommand = new OleDbCommand(deleteSql, conn);
 
             oleDbCommand.Parameters.Add("ID_Giudice", OleDbType.Char).Value = item.ID;
 
@@ -140,13 +140,13 @@ namespace EXPOCANINA_DataBaseInterop
                 throw new Exception("No item");
 
             // The judge must already be stored under item.ID; an unknown ID reads back as "".
-            bool m = false;
+            bool found = false;
 
             try
             {
                 // Any exception from the check is swallowed and turned into a false return.
-                m = GetGiudice(item.ID).ID != "";
-                if (!m)
+                found = GetGiudice(item.ID).ID != "";
+                if (!found)
                     return false;
             }
             catch
@@ -162,12 +162,12 @@ namespace EXPOCANINA_DataBaseInterop
 
             conn.Open();
 
-            string insertSql =
+            string updateSql =
                 "UPDATE [Giudici] SET [Nome] = ?, " +
                                     "[Cognome] = ? " +
                                     "WHERE [ID_Giudice] = ? ";
 
-            OleDbCommand oleDbCommand = new OleDbCommand(insertSql, conn);
+            OleDbCommand oleDbCommand = new OleDbCommand(updateSql, conn);
 
             // The parameter order must follow the "?" order in the SQL: Nome, then Cognome, then
             // ID_Giudice.
@@ -256,7 +256,7 @@ namespace EXPOCANINA_DataBaseInterop
 
             string connString = Statics.Settings.ConnectionString;
 
-            List<Giudice> Iscrizioni = new List<Giudice>();
+            List<Giudice> giudici = new List<Giudice>();
             OleDbConnection conn = new OleDbConnection(connString);
             try
             {
@@ -269,7 +269,7 @@ namespace EXPOCANINA_DataBaseInterop
                     _item.ID = reader.GetString(0);
                     _item.Nome = reader.GetString(1);
                     _item.Cognome = reader.GetString(2);
-                    Iscrizioni.Add(_item);
+                    giudici.Add(_item);
                 }
                 reader.Close();
             }
@@ -282,7 +282,7 @@ namespace EXPOCANINA_DataBaseInterop
                 conn.Close();
             }
 
-            return Iscrizioni;
+            return giudici;
         }
 
         /// <summary>
@@ -305,7 +305,7 @@ namespace EXPOCANINA_DataBaseInterop
               // The match is exact on both fields. When several judges share the same name, the ID
               // of the last row read is returned. No match returns an empty string.
               string connString = Statics.Settings.ConnectionString;
-            string _r = "";
+            string id = "";
             OleDbConnection conn = new OleDbConnection(connString);
             try
             {
@@ -317,7 +317,7 @@ namespace EXPOCANINA_DataBaseInterop
                 while (reader.Read())
                 {
                     // GetString throws if the column value is DBNull.
-                    _r = reader.GetString(0);
+                    id = reader.GetString(0);
                 }
                 reader.Close();
             }
@@ -330,7 +330,7 @@ namespace EXPOCANINA_DataBaseInterop
                 conn.Close();
             }
 
-            return _r;
+            return id;
         }
     }
 }

@@ -26,7 +26,7 @@ namespace EXPOCANINA_DataBaseInterop
         private static void FillCache()
         {
             if (_Iscrizioni == null)
-                _Iscrizioni = IscrizioniHandler.GetIscrzioni();
+                _Iscrizioni = IscrizioniHandler.GetIscrizioni();
         }
         /// <summary>
         /// Call this after entries change, or group lookups will keep returning the old Iscrizione
@@ -152,10 +152,10 @@ namespace EXPOCANINA_DataBaseInterop
             // returning false.
             conn.Open();
 
-            string insertSql =
+            string deleteSql =
                 "DELETE FROM [Gruppi] WHERE ID_Gruppo = ?";
 
-            OleDbCommand oleDbCommand = new OleDbCommand(insertSql, conn);
+            OleDbCommand oleDbCommand = new OleDbCommand(deleteSql, conn);
 
             oleDbCommand.Parameters.Add("ID_Gruppo", OleDbType.Char).Value = item.ID;
 
@@ -312,16 +312,16 @@ namespace EXPOCANINA_DataBaseInterop
                     OleDbCommand cmd = new OleDbCommand("Select DISTINCT [ID_Gruppo] from Gruppi WHERE ID_Gruppo = ?", conn);
                     cmd.Parameters.AddWithValue("ID_Gruppo", ID_Gruppo);
                     OleDbDataReader reader = cmd.ExecuteReader();
-                    bool exited = false;
+                    bool exists = false;
                     while (reader.Read())
                     {
                         // This only ever reads back the same code that was queried. The flag below
                         // is what decides whether the code is taken.
                         ID_Gruppo = reader.GetString(0);
-                        exited = true;
+                        exists = true;
                     }
                     reader.Close();
-                    if (!exited)
+                    if (!exists)
                         break;
                 }
             }
@@ -441,7 +441,7 @@ namespace EXPOCANINA_DataBaseInterop
             }
 
             // An entry added after the cache was loaded is read from the database.
-            return IscrizioniHandler.GetIscrzione(ID);
+            return IscrizioniHandler.GetIscrizione(ID);
         }
     }
 }

@@ -527,7 +527,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// </summary>
         /// <param name="ID"></param>
         /// <returns></returns>
-        public static Iscrizione GetIscrzione(string ID)
+        public static Iscrizione GetIscrizione(string ID)
         {
             if (Statics.Settings == null)
             {
@@ -620,7 +620,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// <param name="ID_Cane"></param>
         /// <param name="ID_Raggruppamento"></param>
         /// <returns></returns>
-        public static string GetIscrzione(string ID_Proprietario, string ID_Cane, string ID_Raggruppamento)
+        public static string GetIscrizione(string ID_Proprietario, string ID_Cane, string ID_Raggruppamento)
         {
             if (Statics.Settings == null)
             {
@@ -685,7 +685,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// Metodo per ottenere una lista di Iscrizioni
         /// </summary>
         /// <returns></returns>
-        public static List<Iscrizione> GetIscrzioni()
+        public static List<Iscrizione> GetIscrizioni()
         {
             if (Statics.Settings == null)
             {
@@ -758,7 +758,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// Metodo per ottenere una lista di Iscrizioni
         /// </summary>
         /// <returns></returns>
-        public static List<Iscrizione> GetIscrzioniGruppi()
+        public static List<Iscrizione> GetIscrizioniGruppi()
         {
             if (Statics.Settings == null)
             {
@@ -834,7 +834,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// Metodo per ottenere una lista di Iscrizioni
         /// </summary>
         /// <returns></returns>
-        public static List<Iscrizione> GetIscrzioniCoppie()
+        public static List<Iscrizione> GetIscrizioniCoppie()
         {
             if (Statics.Settings == null)
             {
@@ -911,7 +911,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// </summary>
         /// <param name="id_cane"></param>
         /// <returns></returns>
-        public static List<Iscrizione> GetIscrzioni(string id_cane)
+        public static List<Iscrizione> GetIscrizioni(string id_cane)
         {
             if (Statics.Settings == null)
             {

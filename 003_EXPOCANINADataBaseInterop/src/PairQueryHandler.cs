@@ -514,7 +514,7 @@ namespace EXPOCANINA_DataBaseInterop
         /// <summary>
         /// Same contract as GetValues, filling Raggruppamento objects with ID and Nome.
         /// </summary>
-        public static List<Raggruppamento> GetRaggroppamentiValues(string tablename, string IDName, string LiteralName)
+        public static List<Raggruppamento> GetRaggruppamentiValues(string tablename, string IDName, string LiteralName)
         {
             if (Statics.Settings == null)
                 throw new Exception("No config");

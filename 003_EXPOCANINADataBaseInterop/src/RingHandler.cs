@@ -301,11 +301,11 @@ namespace EXPOCANINA_DataBaseInterop
             conn.Open();
 
             string query = "DELETE FROM [Ring] WHERE ID = ?";
-            OleDbCommand insertCommand = new OleDbCommand(query, conn);
-            insertCommand.Parameters.Add("ID", OleDbType.Char).Value = item.ID;
+            OleDbCommand deleteCommand = new OleDbCommand(query, conn);
+            deleteCommand.Parameters.Add("ID", OleDbType.Char).Value = item.ID;
             try
             {
-                insertCommand.ExecuteNonQuery();
+                deleteCommand.ExecuteNonQuery();
             }
             catch (OleDbException)
             {
@@ -330,8 +330,7 @@ namespace EXPOCANINA_DataBaseInterop
                 {
                     if (item.ID == ID)
                     {
-                        Ring retValue = item;
-                        return retValue;
+                        return item;
                     }
                 }
             }
@@ -582,12 +581,12 @@ namespace EXPOCANINA_DataBaseInterop
             conn.Open();
 
             string query = "DELETE FROM [Ring_Raggruppamenti] WHERE ID_Ring = ? AND ID_Raggruppamento = ?";
-            OleDbCommand insertCommand = new OleDbCommand(query, conn);
-            insertCommand.Parameters.Add("ID_Ring", OleDbType.Char).Value = ID_Ring;
-            insertCommand.Parameters.Add("ID_Raggruppamento", OleDbType.Char).Value = ID_Raggruppamento;
+            OleDbCommand deleteCommand = new OleDbCommand(query, conn);
+            deleteCommand.Parameters.Add("ID_Ring", OleDbType.Char).Value = ID_Ring;
+            deleteCommand.Parameters.Add("ID_Raggruppamento", OleDbType.Char).Value = ID_Raggruppamento;
             try
             {
-                insertCommand.ExecuteNonQuery();
+                deleteCommand.ExecuteNonQuery();
             }
             catch (OleDbException)
             {

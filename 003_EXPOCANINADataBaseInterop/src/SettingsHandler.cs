@@ -38,11 +38,11 @@ namespace EXPOCANINA_DataBaseInterop
 
             // This only updates the row and never inserts it. If row "1" is missing, zero rows
             // change and the method still returns true.
-            string insertSql =
+            string updateSql =
                 "UPDATE [Settings] SET [Data] = ? " +
                 "WHERE [ID] = ? ";
 
-            OleDbCommand oleDbCommand = new OleDbCommand(insertSql, conn);
+            OleDbCommand oleDbCommand = new OleDbCommand(updateSql, conn);
 
             oleDbCommand.Parameters.Add("Data", OleDbType.Char).Value = data;
             // The ID is bound as the text "1". This must match how the key column compares in

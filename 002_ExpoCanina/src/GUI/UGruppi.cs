@@ -316,7 +316,7 @@ namespace ExpoCanina.GUI
             this.listView_Items.Items.Clear();
             List<Gruppo> _gruppi = GruppiHandler.GetGruppi();
 
-            var iscrizioni = IscrizioniHandler.GetIscrzioniGruppi();
+            var iscrizioni = IscrizioniHandler.GetIscrizioniGruppi();
             if (iscrizioni != null)
             {
                 foreach (var i in iscrizioni)

@@ -99,7 +99,7 @@ namespace ExpoCanina.GUI
             button_Delete.Enabled = false;
             if (_Cane == null)
                 return;
-            foreach (Iscrizione i in IscrizioniHandler.GetIscrzioni(_Cane.ID))
+            foreach (Iscrizione i in IscrizioniHandler.GetIscrizioni(_Cane.ID))
             {
                 ListViewItem toAdd = new ListViewItem(i.Progressivo);
                 toAdd.Tag = i;
@@ -131,7 +131,7 @@ namespace ExpoCanina.GUI
         private bool InsertModifyRecord()
         {
             Raggruppamento raggruppamento = comboBox_Raggruppamento.SelectedItem as Raggruppamento;
-            string existsIscrizione = IscrizioniHandler.GetIscrzione(_Proprietario != null ? _Proprietario.ID : null, _Cane.ID, raggruppamento.ID);
+            string existsIscrizione = IscrizioniHandler.GetIscrizione(_Proprietario != null ? _Proprietario.ID : null, _Cane.ID, raggruppamento.ID);
             Iscrizione iscrizione;
             bool ret;
             if (existsIscrizione == "")
@@ -146,7 +146,7 @@ namespace ExpoCanina.GUI
             }
             else
             {
-                iscrizione = IscrizioniHandler.GetIscrzione(existsIscrizione);
+                iscrizione = IscrizioniHandler.GetIscrizione(existsIscrizione);
             }
             iscrizione.Categoria = comboBox_Categoria.SelectedItem as Categoria;
             iscrizione.Note = textBox_Note.Text;

@@ -28,7 +28,7 @@ namespace ExpoCanina.Output
             if (_Raggruppamenti == null)
                 _Raggruppamenti = RaggruppamentiHandler.GetAllRaggruppamentiValues();
             if (_Iscrizioni == null)
-                _Iscrizioni = IscrizioniHandler.GetIscrzioni();
+                _Iscrizioni = IscrizioniHandler.GetIscrizioni();
             if (_Razze == null)
                 _Razze = EXPOCANINA_DataBaseInterop.PairQueryHandler.GetRazzeValues("Razze", "ID_Razza", "Nome");
             if (_Categorie == null)
