@@ -187,7 +187,7 @@ namespace EXPOCANINA_Web
         /// <param name="ID">Id della mostra</param>
         /// <param name="connString">Stringa di connessione</param>
         /// <returns>Mostra richiesta, vuota se non trovata</returns>
-        public Mostra GetCaneByID(string ID, string connString)
+        public Mostra GetMostraByID(string ID, string connString)
         {
             // check validity
             if (ID == null) throw new Exception("No ID");
@@ -327,7 +327,7 @@ namespace EXPOCANINA_Web
             if (id == null) throw new Exception("No nome");
 
             // found
-            string nome = "";
+            string idMostra = "";
 
             // read data
             OleDbConnection openedConn = new OleDbConnection(connString);
@@ -339,7 +339,7 @@ namespace EXPOCANINA_Web
                 OleDbDataReader dr = cmd.ExecuteReader();
                 while (dr.Read())
                 {
-                    nome = dr.GetString(0);
+                    idMostra = dr.GetString(0);
                 }
                 dr.Close();
             }
@@ -354,7 +354,7 @@ namespace EXPOCANINA_Web
             }
 
             // found?
-            return nome;
+            return idMostra;
         }
 
 

@@ -22,7 +22,7 @@ namespace EXPOCANINA_Web
         /// <returns>Esito dell'operazione</returns>
         public static WSOperationResult CreaUtente(User user)
         {
-            // creaet a web service user
+            // create a web service user
             WebServiceExpoCanina.User webServiceUser = new WebServiceExpoCanina.User();
 
             // fill web service user
@@ -66,7 +66,7 @@ namespace EXPOCANINA_Web
         /// <returns>Esito dell'operazione</returns>
         public static WSOperationResult ModificaUtente(User user)
         {
-            // creaet a web service user
+            // create a web service user
             WebServiceExpoCanina.User webServiceUser = new WebServiceExpoCanina.User();
 
             // fill web service user
@@ -110,7 +110,7 @@ namespace EXPOCANINA_Web
         /// <returns>Esito dell'operazione</returns>
         public static WSOperationResult CancellaUtente(User user)
         {
-            // creaet a web service user
+            // create a web service user
             WebServiceExpoCanina.User webServiceUser = new WebServiceExpoCanina.User();
 
             // fill web service user
@@ -159,7 +159,7 @@ namespace EXPOCANINA_Web
         /// <returns>Esito dell'operazione (se l'operazione ha successo la proprietà ResultObj sarà valorizzata con la base http del percorso ove verranno messi i dati della mostra)</returns>
         public static WSOperationResult CreaMostra(User user, Mostra mostra)
         {
-            // creaet a web service user
+            // create a web service user
             WebServiceExpoCanina.User webServiceUser = new WebServiceExpoCanina.User();
 
             // fill web service user
@@ -252,7 +252,7 @@ namespace EXPOCANINA_Web
         /// <returns>Esito dell'operazione</returns>
         public static WSOperationResult AggiornaDatiMostra(User user, Mostra mostra, byte[] buffer, long offset, bool complete)
         {
-            // creaet a web service user
+            // create a web service user
             WebServiceExpoCanina.User webServiceUser = new WebServiceExpoCanina.User();
 
             // fill web service user
@@ -313,7 +313,7 @@ namespace EXPOCANINA_Web
         /// <returns>Esito dell'operazione</returns>
         public static WSOperationResult CancellaMostra(User user, Mostra mostra)
         {
-            // creaet a web service user
+            // create a web service user
             WebServiceExpoCanina.User webServiceUser = new WebServiceExpoCanina.User();
 
             // fill web service user
@@ -373,7 +373,7 @@ namespace EXPOCANINA_Web
         public static WSOperationResult GetMostraBaseHTTPAddress(Mostra mostra)
         {
 
-            // creaet a web service user
+            // create a web service user
             WebServiceExpoCanina.User webServiceUser = new WebServiceExpoCanina.User();
 
             // create a web service mostra
