@@ -31,8 +31,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Cane Clone()
 		{
-			Cane o=new Cane(this);
-			return o;
+			return new Cane(this);
 		} 
 		protected void CopyData(Cane item)
 		{

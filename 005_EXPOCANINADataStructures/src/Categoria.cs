@@ -20,8 +20,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Categoria Clone()
 		{
-			Categoria o=new Categoria(this);
-			return o;
+			return new Categoria(this);
 		} 
 		protected void CopyData(Categoria item)
 		{

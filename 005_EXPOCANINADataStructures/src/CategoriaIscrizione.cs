@@ -23,8 +23,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public CategoriaIscrizione Clone()
 		{
-			CategoriaIscrizione o=new CategoriaIscrizione(this);
-			return o;
+			return new CategoriaIscrizione(this);
 		} 
 		protected void CopyData(CategoriaIscrizione item)
 		{

@@ -20,8 +20,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public City Clone()
 		{
-			City o=new City(this);
-			return o;
+			return new City(this);
 		} 
 		protected void CopyData(City item)
 		{

@@ -24,8 +24,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Classifica Clone()
 		{
-			Classifica o=new Classifica(this);
-			return o;
+			return new Classifica(this);
 		} 
 		protected void CopyData(Classifica item)
 		{

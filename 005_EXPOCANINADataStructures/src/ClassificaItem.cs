@@ -30,8 +30,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public ClassificaItem Clone()
 		{
-			ClassificaItem o=new ClassificaItem(this);
-			return o;
+			return new ClassificaItem(this);
 		} 
 		protected void CopyData(ClassificaItem item)
 		{

@@ -24,8 +24,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Coppia Clone()
 		{
-			Coppia o=new Coppia(this);
-			return o;
+			return new Coppia(this);
 		} 
 		protected void CopyData(Coppia item)
 		{

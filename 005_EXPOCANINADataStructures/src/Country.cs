@@ -20,8 +20,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Country Clone()
 		{
-			Country o=new Country(this);
-			return o;
+			return new Country(this);
 		} 
 		protected void CopyData(Country item)
 		{

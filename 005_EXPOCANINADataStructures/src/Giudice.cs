@@ -21,8 +21,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Giudice Clone()
 		{
-			Giudice o=new Giudice(this);
-			return o;
+			return new Giudice(this);
 		} 
 		protected void CopyData(Giudice item)
 		{

@@ -25,8 +25,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Gruppo Clone()
 		{
-			Gruppo o=new Gruppo(this);
-			return o;
+			return new Gruppo(this);
 		} 
 		protected void CopyData(Gruppo item)
 		{

@@ -25,8 +25,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public ImageObject Clone()
 		{
-			ImageObject o=new ImageObject(this);
-			return o;
+			return new ImageObject(this);
 		} 
 		protected void CopyData(ImageObject item)
 		{

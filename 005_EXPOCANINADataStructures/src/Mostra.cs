@@ -26,8 +26,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Mostra Clone()
 		{
-			Mostra o=new Mostra(this);
-			return o;
+			return new Mostra(this);
 		} 
 		protected void CopyData(Mostra item)
 		{

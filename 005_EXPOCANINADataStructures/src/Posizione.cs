@@ -24,8 +24,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Posizione Clone()
 		{
-			Posizione o=new Posizione(this);
-			return o;
+			return new Posizione(this);
 		} 
 		protected void CopyData(Posizione item)
 		{

@@ -1,5 +1,4 @@
 using System;
-using EXPOCANINA_DataStructures;
 using System.Drawing;
 using System.ComponentModel;
 using System.IO;
@@ -28,8 +27,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Project Clone()
 		{
-			Project o = new Project(this);
-			return o;
+			return new Project(this);
 		}
 		protected void CopyData(Project item)
 		{

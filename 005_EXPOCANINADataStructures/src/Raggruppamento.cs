@@ -21,8 +21,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Raggruppamento Clone()
 		{
-			Raggruppamento o=new Raggruppamento(this);
-			return o;
+			return new Raggruppamento(this);
 		} 
 		protected void CopyData(Raggruppamento item)
 		{

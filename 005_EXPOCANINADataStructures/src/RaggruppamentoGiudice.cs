@@ -23,8 +23,7 @@ namespace EXPOCANINA_DataStructures
 		/// </summary>
 		public RaggruppamentoGiudice Clone()
 		{
-			RaggruppamentoGiudice o=new RaggruppamentoGiudice(this);
-			return o;
+			return new RaggruppamentoGiudice(this);
 		} 
 		protected void CopyData(RaggruppamentoGiudice item)
 		{

@@ -21,8 +21,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public RaggruppamentoRazza Clone()
 		{
-			RaggruppamentoRazza o=new RaggruppamentoRazza(this);
-			return o;
+			return new RaggruppamentoRazza(this);
 		} 
 		protected void CopyData(RaggruppamentoRazza item)
 		{

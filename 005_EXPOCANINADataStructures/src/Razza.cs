@@ -24,8 +24,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Razza Clone()
 		{
-			Razza o=new Razza(this);
-			return o;
+			return new Razza(this);
 		} 
 		protected void CopyData(Razza item)
 		{

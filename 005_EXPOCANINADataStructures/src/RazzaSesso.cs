@@ -21,8 +21,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public RazzaSesso Clone()
 		{
-			RazzaSesso o=new RazzaSesso(this);
-			return o;
+			return new RazzaSesso(this);
 		} 
 		protected void CopyData(RazzaSesso item)
 		{

@@ -21,8 +21,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Region Clone()
 		{
-			Region o=new Region(this);
-			return o;
+			return new Region(this);
 		} 
 		protected void CopyData(Region item)
 		{

@@ -26,8 +26,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Ring Clone()
 		{
-			Ring o=new Ring(this);
-			return o;
+			return new Ring(this);
 		} 
 		protected void CopyData(Ring item)
 		{

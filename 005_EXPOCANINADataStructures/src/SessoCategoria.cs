@@ -24,8 +24,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public SessoCategoria Clone()
 		{
-			SessoCategoria o=new SessoCategoria(this);
-			return o;
+			return new SessoCategoria(this);
 		} 
 		protected void CopyData(SessoCategoria item)
 		{

@@ -27,8 +27,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Settings Clone()
 		{
-			Settings o=new Settings(this);
-			return o;
+			return new Settings(this);
 		} 
 		/// <summary>
 		/// Project is cloned, so that replacing its parts in the copy leaves the source untouched;

@@ -20,8 +20,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public Sex Clone()
 		{
-			Sex o=new Sex(this);
-			return o;
+			return new Sex(this);
 		} 
 		protected void CopyData(Sex item)
 		{

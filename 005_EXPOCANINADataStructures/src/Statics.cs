@@ -1,5 +1,3 @@
-using EXPOCANINA_DataStructures;
-
 namespace EXPOCANINA_DataStructures
 {
     /// <summary>

@@ -22,8 +22,7 @@ namespace EXPOCANINA_DataStructures
 		}
 		public User Clone()
 		{
-			User o=new User(this);
-			return o;
+			return new User(this);
 		} 
 		protected void CopyData(User item)
 		{
