@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Web;
+using System.Web.UI;
 using System.Web.UI.WebControls;
 
 namespace ExcelExporter
@@ -33,29 +34,27 @@ namespace ExcelExporter
 
                     // A one-column, one-row table holding the heading is rendered as its own grid
                     // above each exported table.
-                    DataSet ds2 = new DataSet();
-                    DataTable dt2 = new DataTable(ds.Tables[i].TableName);
-                    DataColumn dcol2 = new DataColumn();
-                    dcol2.DataType = System.Type.GetType("System.String");
-                    dcol2.ColumnName = "Table Name";
-                    dt2.Columns.Add(dcol2);
-                    ds2.Tables.Add(dt2);
+                    DataTable headingTable = new DataTable(ds.Tables[i].TableName);
+                    DataColumn headingColumn = new DataColumn();
+                    headingColumn.DataType = typeof(string);
+                    headingColumn.ColumnName = "Table Name";
+                    headingTable.Columns.Add(headingColumn);
                     // The heading reads as name, count and "rows", e.g. a table "Orders" with 12
                     // rows gives "Orders - 12 rows".
-                    String[] s = { ds.Tables[i].TableName + " - " + ds.Tables[i].Rows.Count.ToString() + " rows" };
-                    ds2.Tables[0].Rows.Add(s);
+                    String[] heading = { ds.Tables[i].TableName + " - " + ds.Tables[i].Rows.Count.ToString() + " rows" };
+                    headingTable.Rows.Add(heading);
 
-                    System.IO.StringWriter sw = new System.IO.StringWriter();
-                    System.Web.UI.HtmlTextWriter htw = new System.Web.UI.HtmlTextWriter(sw);
+                    StringWriter sw = new StringWriter();
+                    HtmlTextWriter htw = new HtmlTextWriter(sw);
 
-                    dg.DataSource = ds2.Tables[0];
+                    dg.DataSource = headingTable;
                     dg.DataBind();
                     dg.RenderControl(htw);
                     response.Write(sw.ToString());
 
                     // A fresh writer for each render, so each Write sends only that grid's HTML.
-                    sw = new System.IO.StringWriter();
-                    htw = new System.Web.UI.HtmlTextWriter(sw);
+                    sw = new StringWriter();
+                    htw = new HtmlTextWriter(sw);
                     dg.DataSource = ds.Tables[i];
                     dg.DataBind();
                     dg.RenderControl(htw);
@@ -83,9 +82,7 @@ namespace ExcelExporter
                 response.Charset = "";
                 response.ContentType = "application/vnd.ms-excel";
 
-                StringWriter sw = new StringWriter();
-                sw.Write(html);
-                response.Write(sw.ToString());
+                response.Write(html);
                 response.End();
                 response.Write("");
             }
