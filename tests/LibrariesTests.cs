@@ -79,9 +79,9 @@ namespace ExpoCanina.Tests
             sender.SetFrom("segreteria@expocanina.example");
             List<string> to = new List<string> { "a@expocanina.example", "b@expocanina.example" };
             sender.SetTo(to);
-            sender.SetMesage("Iscrizione confermata");
+            sender.SetMessage("Iscrizione confermata");
             Assert.False(sender.Send());
-            sender.SetSubJect("Conferma");
+            sender.SetSubject("Conferma");
             // the same list given again keeps its recipients
             sender.SetTo(to);
 

@@ -16,11 +16,11 @@ namespace MailSender
         {
             From = value;
         }
-        public void SetSubJect(string value)
+        public void SetSubject(string value)
         {
             Subject = value;
         }
-        public void SetMesage(string value)
+        public void SetMessage(string value)
         {
             Message = value;
         }
@@ -56,24 +56,24 @@ namespace MailSender
             {
                 try
                 {
-                    System.Web.Mail.MailMessage Mail = new System.Web.Mail.MailMessage();
-                    Mail.From = From;
-                    Mail.To = item;
-                    Mail.Subject = Subject;
-                    Mail.Body = Message;
+                    System.Web.Mail.MailMessage mail = new System.Web.Mail.MailMessage();
+                    mail.From = From;
+                    mail.To = item;
+                    mail.Subject = Subject;
+                    mail.Body = Message;
 
 
 
-                    Mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", 1); //basic authentication
+                    mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/smtpauthenticate", 1); //basic authentication
                     // Login comes from the shared settings and is read again for every message.
-                    Mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", Statics.Settings.EmailAccountMail);
-                    Mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", Statics.Settings.EmailAccountPassword);
+                    mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendusername", Statics.Settings.EmailAccountMail);
+                    mail.Fields.Add("http://schemas.microsoft.com/cdo/configuration/sendpassword", Statics.Settings.EmailAccountPassword);
 
 
                     // SmtpServer is a static shared by the whole process, so it is set again just
                     // before each send.
                     System.Web.Mail.SmtpMail.SmtpServer = Statics.Settings.EmailAccountSMtpServer;
-                    System.Web.Mail.SmtpMail.Send(Mail);
+                    System.Web.Mail.SmtpMail.Send(mail);
                 }
                 catch
                 {

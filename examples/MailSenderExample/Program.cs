@@ -13,8 +13,8 @@ class Program
         MailSender.MailSender sender = new MailSender.MailSender();
         sender.SetFrom("segreteria@expocanina.example");
         sender.SetTo(new List<string> { "espositore1@expocanina.example", "espositore2@expocanina.example" });
-        sender.SetSubJect("Iscrizione confermata");
-        sender.SetMesage("La sua iscrizione all'esposizione è confermata.");
+        sender.SetSubject("Iscrizione confermata");
+        sender.SetMessage("La sua iscrizione all'esposizione è confermata.");
         Console.WriteLine(sender.Send() ? "Sent to 2 recipients" : "Not sent");
     }
 }
