@@ -18,46 +18,37 @@ namespace ImageProcessingLibraryNew
         /// </summary>
         public static string getextension(string filename)
         {
-            string _ext = "";
             int _len = filename.Length;
             int _idx = filename.LastIndexOf(".") + 1;
-            _ext = filename.Substring(_idx, _len - _idx).ToLower();
-            return _ext;
+            return filename.Substring(_idx, _len - _idx).ToLower();
         }
 
         public static string getfilename(string filename)
         {
-            string _ext = "";
             int _len = filename.Length;
             // Only backslash counts as a separator; a name with no backslash comes back whole,
             // lower-cased.
             int _idx = filename.LastIndexOf("\\") + 1;
-            _ext = filename.Substring(_idx, _len - _idx).ToLower();
-            return _ext;
+            return filename.Substring(_idx, _len - _idx).ToLower();
         }
 
         public static string getfilenamenoext(string filename)
         {
-            string _ext = "";
             int _len = filename.Length;
             int _idx = filename.LastIndexOf("\\") + 1;
             // Drops the extension and its dot, e.g. "C:\\a\\Photo.JPG" gives "photo"; a name
             // without a dot after the last backslash comes back whole.
             int _dot = filename.LastIndexOf(".");
-            _ext = filename.Substring(_idx, (_dot >= _idx ? _dot : _len) - _idx).ToLower();
-            return _ext;
+            return filename.Substring(_idx, (_dot >= _idx ? _dot : _len) - _idx).ToLower();
         }
 
 
         public static string getfilepath(string filename)
         {
-            string _ext = "";
-            int _len = filename.Length;
             // With no backslash this is -1 and Substring throws; the result has no trailing
             // separator.
             int _idx = filename.LastIndexOf("\\");
-            _ext = filename.Substring(0, _idx).ToLower();
-            return _ext;
+            return filename.Substring(0, _idx).ToLower();
         }
 
         /// <summary>

@@ -35,10 +35,10 @@ namespace ImageProcessingLibraryNew.SizeOperations
             double part1 = (double)w / h;
             // A source narrower than the box, relative to height, fills the box height. E.g.
             // 400x200 into 300x300: 2.0 > 1.0, so width fills, hn = 150, y0 = 75.
-            bool bMatchByWidth = part0 <= part1;
+            bool fitHeight = part0 <= part1;
             int wn = w, hn = h;
             int x0 = 0, y0 = 0;
-            if (bMatchByWidth)
+            if (fitHeight)
             {
                 // Casts truncate, so the drawn area can fall a pixel short and centring rounds
                 // down.
@@ -52,10 +52,10 @@ namespace ImageProcessingLibraryNew.SizeOperations
             }
 
             // Make output bitmap
-            Bitmap bmp2 = new Bitmap(w, h, PixelFormat.Format24bppRgb);
-            bmp2.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
+            Bitmap result = new Bitmap(w, h, PixelFormat.Format24bppRgb);
+            result.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
 
-            using (Graphics g = Graphics.FromImage(bmp2))
+            using (Graphics g = Graphics.FromImage(result))
             {
                 Color edgeColor = bmp.GetPixel(0, 0);  // Use upper-left pixel as edge color.
                 Color color = Color.FromArgb(edgeColor.R, edgeColor.G, edgeColor.B);
@@ -71,7 +71,7 @@ namespace ImageProcessingLibraryNew.SizeOperations
                 g.InterpolationMode = InterpolationMode.HighQualityBicubic;
                 g.DrawImage(bmp, new Rectangle(x0, y0, wn, hn), new Rectangle(0, 0, w0, h0), GraphicsUnit.Pixel);
             }
-            return bmp2;
+            return result;
         }
     }
 }

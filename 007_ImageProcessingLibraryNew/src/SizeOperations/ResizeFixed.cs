@@ -30,10 +30,10 @@ namespace ImageProcessingLibraryNew.SizeOperations
             }
 
             // Make output bitmap
-            Bitmap bmp2 = new Bitmap(w, h, PixelFormat.Format24bppRgb);
-            bmp2.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
+            Bitmap result = new Bitmap(w, h, PixelFormat.Format24bppRgb);
+            result.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
 
-            using (Graphics g = Graphics.FromImage(bmp2))
+            using (Graphics g = Graphics.FromImage(result))
             {
                 // Fills with the upper-left pixel colour, alpha dropped, before drawing over it.
                 Color edgeColor = bmp.GetPixel(0, 0);  // Use upper-left pixel as edge color.
@@ -49,7 +49,7 @@ namespace ImageProcessingLibraryNew.SizeOperations
                 // whole output, so the aspect ratio changes when the two differ.
                 g.DrawImage(bmp, new Rectangle(0, 0, w,h), new Rectangle(0, 0, w0, h0), GraphicsUnit.Pixel);
             }
-            return bmp2;
+            return result;
         }
     }
 

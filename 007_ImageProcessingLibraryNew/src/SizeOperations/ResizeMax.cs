@@ -19,44 +19,44 @@ namespace ImageProcessingLibraryNew.SizeOperations
             if (orgW < 5 || orgH < 5)
                 return null;
 
-            int MaxDim = parameters.MaxDim;
+            int maxDim = parameters.MaxDim;
 
             // MaxDim defaults to 0 in its params, so an unset limit returns null here.
-            if (MaxDim < 5)
+            if (maxDim < 5)
                 return null;
 
             int targetW = 0;
             int targetH = 0;
 
-            double aspectRatio = (double)orgW / (double)orgH;
+            double aspectRatio = (double)orgW / orgH;
 
             // A square image takes this branch, giving MaxDim by MaxDim.
             if (aspectRatio >= 1)
             {
-                targetW = MaxDim;
+                targetW = maxDim;
                 // Ceiling rounds the short side up, e.g. 1000x333 at MaxDim 300 gives 300x100
                 // (99.9 rounded up).
-                targetH = (int)Math.Ceiling(orgH * ((double)MaxDim / (double)orgW));
+                targetH = (int)Math.Ceiling(orgH * ((double)maxDim / orgW));
             }
             else
             {
-                targetW = (int)Math.Ceiling(orgW * ((double)MaxDim / (double)orgH));
-                targetH = MaxDim;
+                targetW = (int)Math.Ceiling(orgW * ((double)maxDim / orgH));
+                targetH = maxDim;
             }
 
-            Bitmap rsx = new Bitmap(targetW, targetH, PixelFormat.Format24bppRgb);
+            Bitmap result = new Bitmap(targetW, targetH, PixelFormat.Format24bppRgb);
 
             // Copies the source DPI so the printed size metadata carries over.
-            rsx.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
+            result.SetResolution(bmp.HorizontalResolution, bmp.VerticalResolution);
 
-            using (Graphics g = Graphics.FromImage(rsx))
+            using (Graphics g = Graphics.FromImage(result))
             {
                 //fill bg color
                 Color clr = bmp.GetPixel(0, 0);
                 // Drops alpha so a transparent corner pixel still gives an opaque fill, since the
                 // target has no alpha channel.
-                Color BGClr = Color.FromArgb(clr.R, clr.G, clr.B);
-                Brush b = new SolidBrush(BGClr);
+                Color bgColor = Color.FromArgb(clr.R, clr.G, clr.B);
+                Brush b = new SolidBrush(bgColor);
                 g.FillRectangle(b, 0, 0, targetW, targetH);
                 b.Dispose();
                 g.SmoothingMode = SmoothingMode.AntiAlias;
@@ -67,7 +67,7 @@ namespace ImageProcessingLibraryNew.SizeOperations
                                         GraphicsUnit.Pixel);
             }
 
-            return rsx;
+            return result;
         }
     }
 }
