@@ -97,7 +97,7 @@ namespace GraphicWizard {
                     // from the next refresh on.
                     GraphicWizardElementControl gwec = FindGraphicWizardElementControl(graphicElement);
                     if (gwec == null) {
-                        gwec = CreateAndAddnewCtrl();
+                        gwec = CreateAndAddNewControl();
                     }
                     gwec.SuspendLayout();
                     gwec.Name = graphicElement.Name;
@@ -226,7 +226,7 @@ namespace GraphicWizard {
         /// <summary>
         /// Créé un nouveau GraphicWizardElementControl.
         /// </summary>
-        private GraphicWizardElementControl CreateAndAddnewCtrl() {
+        private GraphicWizardElementControl CreateAndAddNewControl() {
             // Handlers are attached once, at creation; a reused button keeps them.
             GraphicWizardElementControl gwec = new GraphicWizardElementControl(); 
             // ajout des events
