@@ -60,7 +60,7 @@ namespace ExpoCanina.Tests
             // the logo is drawn centred on x 2450 from y 530 on each diploma
             Proprietario owner = Sample.Owner("P1", "Mario", "Rossi");
             Iscrizione entry = Sample.Entry("I1", Sample.Dog("C1", "Fido", owner), "1", "1");
-            Bitmap diploma = RtfReader.Pictures(ProspettoDiplomiGenerator.GeneraProspettoVotazioni(new List<Iscrizione> { entry }))[0];
+            Bitmap diploma = RtfReader.Pictures(ProspettoDiplomiGenerator.GeneraProspettoDiplomi(new List<Iscrizione> { entry }))[0];
             Assert.Equal(Color.Teal.ToArgb(), diploma.GetPixel(2450, 545).ToArgb());
             main.Close();
         }

@@ -21,7 +21,7 @@ namespace ExpoCanina
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.toolsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.optionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.cancellaDadiMostraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cancellaDatiMostraToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.diplomiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.helpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.aboutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -57,7 +57,7 @@ namespace ExpoCanina
             // 
             this.toolsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.optionsToolStripMenuItem,
-            this.cancellaDadiMostraToolStripMenuItem,
+            this.cancellaDatiMostraToolStripMenuItem,
             this.diplomiToolStripMenuItem,
             this.gestioneArchiviERecoverToolStripMenuItem});
             this.toolsToolStripMenuItem.Name = "toolsToolStripMenuItem";
@@ -71,12 +71,12 @@ namespace ExpoCanina
             this.optionsToolStripMenuItem.Text = "&Impostazioni";
             this.optionsToolStripMenuItem.Click += new System.EventHandler(this.optionsToolStripMenuItem_Click);
             // 
-            // cancellaDadiMostraToolStripMenuItem
+            // cancellaDatiMostraToolStripMenuItem
             // 
-            this.cancellaDadiMostraToolStripMenuItem.Name = "cancellaDadiMostraToolStripMenuItem";
-            this.cancellaDadiMostraToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
-            this.cancellaDadiMostraToolStripMenuItem.Text = "Cancella dati Mostra";
-            this.cancellaDadiMostraToolStripMenuItem.Click += new System.EventHandler(this.cancellaDadiMostraToolStripMenuItem_Click);
+            this.cancellaDatiMostraToolStripMenuItem.Name = "cancellaDatiMostraToolStripMenuItem";
+            this.cancellaDatiMostraToolStripMenuItem.Size = new System.Drawing.Size(209, 22);
+            this.cancellaDatiMostraToolStripMenuItem.Text = "Cancella dati Mostra";
+            this.cancellaDatiMostraToolStripMenuItem.Click += new System.EventHandler(this.cancellaDatiMostraToolStripMenuItem_Click);
             // 
             // diplomiToolStripMenuItem
             // 
@@ -181,7 +181,7 @@ namespace ExpoCanina
         private System.Windows.Forms.ToolStripMenuItem helpToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem aboutToolStripMenuItem;
         private GraphicWizard.Wizard MainGraphicWizard1;
-        private System.Windows.Forms.ToolStripMenuItem cancellaDadiMostraToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cancellaDatiMostraToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem diplomiToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem registrazioneToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem visualizzaDatiToolStripMenuItem;

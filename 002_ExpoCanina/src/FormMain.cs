@@ -320,7 +320,7 @@ namespace ExpoCanina
 
 
 
-        private void cancellaDadiMostraToolStripMenuItem_Click(object sender, EventArgs e)
+        private void cancellaDatiMostraToolStripMenuItem_Click(object sender, EventArgs e)
         {
             CancellaIscrizioni();
         }

@@ -46,7 +46,7 @@ namespace ExpoCanina.Output
             bool ok;
             try
             {
-                ok = ProspettoRingGenerator.SaveFile(textBox1.Text, ProspettoRingGenerator.GeneraProspettoVotazioni());
+                ok = ProspettoRingGenerator.SaveFile(textBox1.Text, ProspettoRingGenerator.GeneraProspettoRing());
             }
             catch
             {

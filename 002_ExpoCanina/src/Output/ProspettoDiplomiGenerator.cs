@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Data.Odbc;
 using EXPOCANINA_DataBaseInterop;
 using EXPOCANINA_DataStructures;
 using System.Drawing;
@@ -30,7 +28,7 @@ namespace ExpoCanina.Output
         /// fields for GeneraIscrizione and disposed before returning, so that method works only
         /// during this call.
         /// </summary>
-        public static string GeneraProspettoVotazioni(List<Iscrizione> iscrizioni)
+        public static string GeneraProspettoDiplomi(List<Iscrizione> iscrizioni)
         {
             if (iscrizioni == null)
                 iscrizioni = new List<Iscrizione>();
@@ -42,9 +40,7 @@ namespace ExpoCanina.Output
             EXPOCANINA_DataBaseInterop.CoppieHandler.ResetCache();
             EXPOCANINA_DataBaseInterop.IscrizioniHandler.ResetCache();
 
-            Font intestazioneTabellaFont = new Font("Arial", 20F, FontStyle.Regular);
-            WordDocument document = null;
-            document = CreateNewDocument(WordDocumentFormat.A4);
+            WordDocument document = CreateNewDocument(WordDocumentFormat.A4);
             Font FontHeader = new Font("Times New Roman", 12F, FontStyle.Italic);
             document.HeaderStart();
             document.SetFont(FontHeader);
@@ -55,10 +51,6 @@ namespace ExpoCanina.Output
 
             Font intestazioneFont = new Font("Times New Roman", 16F, FontStyle.Regular);
 
-            Font GiudiceFont = new Font("Times New Roman", 16F, FontStyle.Regular);
-            Font CaneFont = new Font("Times New Roman", 14F, FontStyle.Regular);
-            Font AltriFont = new Font("Times New Roman", 14F, FontStyle.Regular);
-            Font TestFont = new Font("Times New Roman", 12F, FontStyle.Regular);
             document.SetFont(intestazioneFont);
             document.SetTextAlign(WordTextAlign.Center);
             document.WriteLine("");
@@ -324,11 +316,11 @@ namespace ExpoCanina.Output
             try
             {
                 // This text is added only once to the file.
-                StreamWriter webpage = new StreamWriter(fileName);
+                StreamWriter outFile = new StreamWriter(fileName);
                 // StreamWriter writes UTF-8 and WriteLine adds a trailing newline to the text.
-                webpage.WriteLine(text);
-                webpage.Close();
-                webpage.Dispose();
+                outFile.WriteLine(text);
+                outFile.Close();
+                outFile.Dispose();
             }
             catch (IOException)
             {

@@ -1,6 +1,4 @@
 using System.Collections.Generic;
-using System.Data.SqlClient;
-using System.Data.Odbc;
 using EXPOCANINA_DataBaseInterop;
 using EXPOCANINA_DataStructures;
 

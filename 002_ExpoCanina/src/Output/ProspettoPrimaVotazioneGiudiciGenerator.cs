@@ -20,22 +20,20 @@ namespace ExpoCanina.Output
             // The caches are reset so that every report starts from empty caches.
             GruppiHandler.ResetCache();
             CoppieHandler.ResetCache();
-            Font font = new System.Drawing.Font("Arial", 20f, System.Drawing.FontStyle.Regular);
-            WordDocument doc = null;            
-            doc = CreateNewDocument(WordDocumentFormat.A4);
-            Font font2 = new System.Drawing.Font("Times New Roman", 12f, System.Drawing.FontStyle.Italic);
+            WordDocument doc = CreateNewDocument(WordDocumentFormat.A4);
+            Font headerFont = new System.Drawing.Font("Times New Roman", 12f, System.Drawing.FontStyle.Italic);
             doc.HeaderStart();
-            doc.SetFont(font2);
+            doc.SetFont(headerFont);
             doc.SetTextAlign(WordTextAlign.Center);
             doc.Write(Statics.Settings.Project.Esposizione.IntestazioneHeaderDiploma);
             doc.HeaderEnd();
             doc.SetPageNumbering(1);
-            Font font3 = new System.Drawing.Font("Times New Roman", 16f, System.Drawing.FontStyle.Regular);
-            Font font4 = new System.Drawing.Font("Times New Roman", 16f, System.Drawing.FontStyle.Regular);
-            Font font5 = new System.Drawing.Font("Times New Roman", 14f, System.Drawing.FontStyle.Regular);
-            Font font6 = new System.Drawing.Font("Times New Roman", 14f, System.Drawing.FontStyle.Regular);
-            Font font7 = new System.Drawing.Font("Times New Roman", 12f, System.Drawing.FontStyle.Regular);
-            doc.SetFont(font3);
+            Font titleFont = new System.Drawing.Font("Times New Roman", 16f, System.Drawing.FontStyle.Regular);
+            Font judgeFont = new System.Drawing.Font("Times New Roman", 16f, System.Drawing.FontStyle.Regular);
+            Font groupFont = new System.Drawing.Font("Times New Roman", 14f, System.Drawing.FontStyle.Regular);
+            Font lineFont = new System.Drawing.Font("Times New Roman", 14f, System.Drawing.FontStyle.Regular);
+            Font tableFont = new System.Drawing.Font("Times New Roman", 12f, System.Drawing.FontStyle.Regular);
+            doc.SetFont(titleFont);
             doc.SetTextAlign(WordTextAlign.Center);
             doc.WriteLine("");
             doc.WriteLine("");
@@ -52,7 +50,7 @@ namespace ExpoCanina.Output
             foreach (Giudice g in ipgrrc.GiudiceRaggruppamentoRazza.Keys)
             {
                 RaggruppamentoRazza rr = ipgrrc.GiudiceRaggruppamentoRazza[g];
-                doc.SetFont(font4);
+                doc.SetFont(judgeFont);
                 doc.SetTextAlign(WordTextAlign.Center);
                 doc.WriteLine("Giudice " + g.Nome + " " + g.Cognome);
                 doc.WriteLine("");
@@ -62,7 +60,7 @@ namespace ExpoCanina.Output
                 {
                     Raggruppamento raggr = ProspettoPrimaVotazioneGiudici.GetRaggruppamento(rrd);
                     RazzaSesso rs = rr.RaggruppamentiRazzaCategoria[rrd];
-                    doc.SetFont(font5);
+                    doc.SetFont(groupFont);
                     doc.SetTextAlign(WordTextAlign.Left);
                     doc.WriteLine("Raggruppamento " + raggr.Nome);
                     doc.WriteLine("");
@@ -70,7 +68,7 @@ namespace ExpoCanina.Output
                     {
                         SessoCategoria sesccat = rs.sessoCategoria[sc];
                         Razza rz = ProspettoPrimaVotazioneGiudici.GetRazza(sc);
-                        doc.SetFont(font6);
+                        doc.SetFont(lineFont);
                         doc.SetTextAlign(WordTextAlign.Left);
                         doc.WriteLine("        Razza " + rz.Nome);
                         doc.WriteLine("");
@@ -78,7 +76,7 @@ namespace ExpoCanina.Output
                         {
                             CategoriaIscrizione cati = sesccat.categorieIscrizioni[cs];
                             Sex sx = ProspettoPrimaVotazioneGiudici.GetSesso(cs);
-                            doc.SetFont(font6);
+                            doc.SetFont(lineFont);
                             doc.SetTextAlign(WordTextAlign.Left);
                             doc.WriteLine("                Sesso " + sx.Nome);
                             doc.WriteLine("");
@@ -86,59 +84,57 @@ namespace ExpoCanina.Output
                             {
                                 List<Iscrizione> isc = cati.IscrizioniPerCategoria[cat];
                                 Categoria cate = ProspettoPrimaVotazioneGiudici.GetCategoria(cat);
-                                doc.SetFont(font6);
+                                doc.SetFont(lineFont);
                                 doc.SetTextAlign(WordTextAlign.Left);
                                 doc.WriteLine(cate.Nome);
                                 doc.WriteLine("");
                                 // One header row plus one row per entry, with four columns. For
                                 // example, 3 entries give 4 rows, with entries in rows 1 to 3.
-                                WordTable table = doc.NewTable(font7, System.Drawing.Color.Black, isc.Count + 1, 4, 0);
-                                int cntc = 0;
-                                // cntc counts rows and cntd counts cells. Row 0 is styled as the
-                                // header: its first three cells are centred and the fourth is
-                                // left-aligned.
+                                WordTable table = doc.NewTable(tableFont, System.Drawing.Color.Black, isc.Count + 1, 4, 0);
+                                int rowIndex = 0;
+                                // Row 0 is styled as the header: its first three cells are centred
+                                // and the fourth is left-aligned.
                                 foreach (WordRow wr in table.Rows)
                                 {
-                                    int cntd = 0;
-                                    foreach (WordCell wd in wr.Cells)
+                                    int cellIndex = 0;
+                                    foreach (WordCell cell in wr.Cells)
                                     {
-                                        wd.SetBorders(System.Drawing.Color.Black, 1, true, true, true, true);
-                                        if (cntc == 0)
+                                        cell.SetBorders(System.Drawing.Color.Black, 1, true, true, true, true);
+                                        if (rowIndex == 0)
                                         {
-                                            wd.SetBackgroundColor(System.Drawing.Color.PaleTurquoise);
-                                            wd.SetForegroundColor(System.Drawing.Color.Black);
-                                            wd.SetFont(font7);
-                                            if (cntd == 1 || cntd == 2 || cntd == 0)
+                                            cell.SetBackgroundColor(System.Drawing.Color.PaleTurquoise);
+                                            cell.SetForegroundColor(System.Drawing.Color.Black);
+                                            cell.SetFont(tableFont);
+                                            if (cellIndex == 1 || cellIndex == 2 || cellIndex == 0)
                                             {
-                                                wd.SetTextAlign(WordTextAlign.Center);
+                                                cell.SetTextAlign(WordTextAlign.Center);
                                             }
                                             else
                                             {
-                                                wd.SetTextAlign(WordTextAlign.Left);
+                                                cell.SetTextAlign(WordTextAlign.Left);
                                             }
                                         }
                                         else
                                         {
-                                            wd.SetBackgroundColor(System.Drawing.Color.White);
-                                            wd.SetForegroundColor(System.Drawing.Color.Black);
-                                            wd.SetFont(font7);
-                                            wd.SetTextAlign(WordTextAlign.Left);
+                                            cell.SetBackgroundColor(System.Drawing.Color.White);
+                                            cell.SetForegroundColor(System.Drawing.Color.Black);
+                                            cell.SetFont(tableFont);
+                                            cell.SetTextAlign(WordTextAlign.Left);
                                         }
-                                        cntd++;
+                                        cellIndex++;
                                     }
-                                    cntc++;
+                                    rowIndex++;
                                 }
                                 // Starts at 1 so entries fill the rows after the header. Row 0 is
                                 // written at the end.
-                                cntc = 1;
+                                rowIndex = 1;
                                 foreach (Iscrizione i in isc)
                                 {
-                                    WordRow wr = table.Rows[cntc];
-                                    table.Rows[cntc][0].Write(i.Progressivo);
-                                    table.Rows[cntc][1].Write(i.Cane.Nome);
-                                    table.Rows[cntc][2].Write(i.Cane.Sex.Nome);
-                                    table.Rows[cntc][3].Write(i.Cane.Proprietario.Nome + " " + i.Cane.Proprietario.Cognome);
-                                    cntc++;
+                                    table.Rows[rowIndex][0].Write(i.Progressivo);
+                                    table.Rows[rowIndex][1].Write(i.Cane.Nome);
+                                    table.Rows[rowIndex][2].Write(i.Cane.Sex.Nome);
+                                    table.Rows[rowIndex][3].Write(i.Cane.Proprietario.Nome + " " + i.Cane.Proprietario.Cognome);
+                                    rowIndex++;
                                 }
                                 // Widths follow the column order Progressivo, Cane, Sesso,
                                 // Proprietario and sum to 100 (15 + 30 + 20 + 35).
@@ -158,7 +154,7 @@ namespace ExpoCanina.Output
                 // page.
                 doc.NewPage();
             }
-            doc.SetFont(font3);
+            doc.SetFont(titleFont);
             doc.SetTextAlign(WordTextAlign.Center);
             doc.WriteLine("");
             doc.WriteLine("");
@@ -175,7 +171,7 @@ namespace ExpoCanina.Output
             foreach (Giudice g in ipgrrc.GiudiceRaggruppamentoRazza.Keys)
             {
                 RaggruppamentoRazza rr = ipgrrc.GiudiceRaggruppamentoRazza[g];
-                doc.SetFont(font4);
+                doc.SetFont(judgeFont);
                 doc.SetTextAlign(WordTextAlign.Center);
                 doc.WriteLine("");
                 doc.WriteLine("");
@@ -289,8 +285,7 @@ namespace ExpoCanina.Output
 
             _ResourceBmp.Dispose();
 
-            string file = SaveDocumentToString(doc);
-            return file;
+            return SaveDocumentToString(doc);
         }
 
         /// <summary>
@@ -299,7 +294,7 @@ namespace ExpoCanina.Output
         /// </summary>
         private static void GeneraIscrizione(Iscrizione iscrizione, WordDocument wordDocument)
         {
-            Font font1 = new System.Drawing.Font("Times New Roman", 64f, System.Drawing.FontStyle.Regular);
+            Font formFont = new System.Drawing.Font("Times New Roman", 64f, System.Drawing.FontStyle.Regular);
             // Draws on a clone so the shared template stays blank for the next entry. _ResourceBmp
             // must be loaded before this call and not yet disposed.
             Bitmap bmp = (Bitmap)_ResourceBmp.Clone();
@@ -307,56 +302,56 @@ namespace ExpoCanina.Output
             // The project picture is optional and is drawn at its own size, not scaled to fit.
             if (Statics.Settings.Project.Picture != null)
                 g.DrawImageUnscaled(Statics.Settings.Project.Picture, new System.Drawing.Point(210, 170));
-            g.DrawString(Statics.Settings.Project.Esposizione.IntestazioneDiploma, font1, Brushes.Black, new System.Drawing.PointF(1280f, 220f));
-            g.DrawString(iscrizione.Cane.Razza.Nome, font1, Brushes.Black, new System.Drawing.PointF(1600, 340f));
+            g.DrawString(Statics.Settings.Project.Esposizione.IntestazioneDiploma, formFont, Brushes.Black, new System.Drawing.PointF(1280f, 220f));
+            g.DrawString(iscrizione.Cane.Razza.Nome, formFont, Brushes.Black, new System.Drawing.PointF(1600, 340f));
             string cn = iscrizione.Cane.Nome;
             // In trial mode the dog's name is replaced by the trial message.
             if (ExpoCanina.Commons.StaticCommons.Trial.IsTrial)
             {
                 cn = ExpoCanina.Trial.TrialLimiter.TrialMessage;
             }
-            g.DrawString(cn, font1, Brushes.Black, new System.Drawing.PointF(1670f, 458f));
+            g.DrawString(cn, formFont, Brushes.Black, new System.Drawing.PointF(1670f, 458f));
             string pr = iscrizione.Cane.Proprietario.Nome + " " + iscrizione.Cane.Proprietario.Cognome;
             // Same for the owner's name.
             if (ExpoCanina.Commons.StaticCommons.Trial.IsTrial)
             {
                 pr = ExpoCanina.Trial.TrialLimiter.TrialMessage;
             }
-            g.DrawString(pr, font1, Brushes.Black, new System.Drawing.PointF(1670f, 570f));
-            g.DrawString(iscrizione.Cane.Proprietario.Indirizzo, font1, Brushes.Black, new System.Drawing.PointF(1670f, 687));
-            g.DrawString(iscrizione.Cane.Proprietario.City.Nome, font1, Brushes.Black, new System.Drawing.PointF(3680, 687));
-            g.DrawString(iscrizione.Progressivo, font1, Brushes.Black, new System.Drawing.PointF(4437, 224));
+            g.DrawString(pr, formFont, Brushes.Black, new System.Drawing.PointF(1670f, 570f));
+            g.DrawString(iscrizione.Cane.Proprietario.Indirizzo, formFont, Brushes.Black, new System.Drawing.PointF(1670f, 687));
+            g.DrawString(iscrizione.Cane.Proprietario.City.Nome, formFont, Brushes.Black, new System.Drawing.PointF(3680, 687));
+            g.DrawString(iscrizione.Progressivo, formFont, Brushes.Black, new System.Drawing.PointF(4437, 224));
             // Only the IDs "M" and "F" get a mark. Any other value leaves both boxes empty.
             if (iscrizione.Cane.Sex.IDSex == "M")
             {
-                g.DrawString("X", font1, Brushes.Black, new System.Drawing.PointF(4490, 507));
+                g.DrawString("X", formFont, Brushes.Black, new System.Drawing.PointF(4490, 507));
             }
             else if (iscrizione.Cane.Sex.IDSex == "F")
             {
-                g.DrawString("X", font1, Brushes.Black, new System.Drawing.PointF(4829, 507));
+                g.DrawString("X", formFont, Brushes.Black, new System.Drawing.PointF(4829, 507));
             }
             // Only these five category IDs are marked, and the comparison is case-sensitive. The
             // box positions are shifted 18 pixels left, e.g. Baby is drawn at x = 1332 - 18 =
             // 1314.
             if (iscrizione.Categoria.ID == "Baby")
             {
-                g.DrawString("X", font1, Brushes.Black, new System.Drawing.PointF(1332 - 18, 827));
+                g.DrawString("X", formFont, Brushes.Black, new System.Drawing.PointF(1332 - 18, 827));
             }
             else if (iscrizione.Categoria.ID == "Juniores")
             {
-                g.DrawString("X", font1, Brushes.Black, new System.Drawing.PointF(2242 - 18, 827));
+                g.DrawString("X", formFont, Brushes.Black, new System.Drawing.PointF(2242 - 18, 827));
             }
             else if (iscrizione.Categoria.ID == "Giovani")
             {
-                g.DrawString("X", font1, Brushes.Black, new System.Drawing.PointF(3004 - 18, 827));
+                g.DrawString("X", formFont, Brushes.Black, new System.Drawing.PointF(3004 - 18, 827));
             }
             else if (iscrizione.Categoria.ID == "Libera")
             {
-                g.DrawString("X", font1, Brushes.Black, new System.Drawing.PointF(3628 - 18, 827));
+                g.DrawString("X", formFont, Brushes.Black, new System.Drawing.PointF(3628 - 18, 827));
             }
             else if (iscrizione.Categoria.ID == "Campioni")
             {
-                g.DrawString("X", font1, Brushes.Black, new System.Drawing.PointF(4441 - 18, 827));
+                g.DrawString("X", formFont, Brushes.Black, new System.Drawing.PointF(4441 - 18, 827));
             }
             // Drawing must be finished before the bitmap is handed to the document. The clone is
             // disposed only after PutImage has returned.
@@ -365,7 +360,7 @@ namespace ExpoCanina.Output
 
             bmp.Dispose();
 
-            font1.Dispose();
+            formFont.Dispose();
         }
         
         /// <summary>

@@ -19,18 +19,15 @@ namespace ExpoCanina.Output
         /// Returns the whole document as a rich-text string, or an empty string when no ring list
         /// is available.
         /// </summary>
-        public static string GeneraProspettoVotazioni()
+        public static string GeneraProspettoRing()
         {
             // The breed list is reloaded on every call, so each document reflects the current
             // data.
             _razze = PairQueryHandler.GetRazzeValues("Razze", "ID_Razza", "Nome");
 
-            var title21 = new System.Drawing.Font("Arial", 20, System.Drawing.FontStyle.Regular);
-
             // create document
             //
-            WordDocument document = null;
-            document = CreateNewDocument(WordDocumentFormat.A4);
+            WordDocument document = CreateNewDocument(WordDocumentFormat.A4);
 
             // define fonts
             //

@@ -484,7 +484,7 @@ namespace ExpoCanina.Output.GUI
             }
             try
             {
-                string prospetto = ProspettoDiplomiGenerator.GeneraProspettoVotazioni(this._Iscrizioni);
+                string prospetto = ProspettoDiplomiGenerator.GeneraProspettoDiplomi(this._Iscrizioni);
                 // The saved result is whatever SaveFile returns. Any exception from generating or
                 // saving is turned into false below instead of reaching the completed handler as
                 // an error.
