@@ -133,11 +133,11 @@ namespace ExpoCanina
             {
                 // Each old page holds handlers subscribed in AddNewPage, so it is disposed before
                 // the list is rebuilt.
-                foreach (WizardPage wP in WizardPages)
+                foreach (WizardPage page in WizardPages)
                 {
-                    if (wP != null)
+                    if (page != null)
                     {
-                        wP.Dispose();
+                        page.Dispose();
                     }
                 }
                 this.WizardPages.Clear();
@@ -166,10 +166,9 @@ namespace ExpoCanina
         /// </summary>
         protected virtual void AddPages(object wizardobj)
         {
-            ReportWizardDataGiudici wData = wizardobj as ReportWizardDataGiudici;
             // Only a ReportWizardDataGiudici yields pages. Any other object leaves the list
             // empty and nothing is shown.
-            if (wData != null)
+            if (wizardobj is ReportWizardDataGiudici)
             {
                 AddNewPage(new WizardPage_FirstGiudici());
                 AddNewPage(new WizardPage_Giudici());
@@ -219,11 +218,11 @@ namespace ExpoCanina
             {
                 this._PagesObject = NewPagesObject();
             }
-            foreach (WizardPage wp in this.WizardPages)
+            foreach (WizardPage page in this.WizardPages)
             {
-                if (wp != null)
+                if (page != null)
                 {
-                    wp.Reset();
+                    page.Reset();
                 }
             }
             if (this.WizardPages.Count > 0)
@@ -238,11 +237,11 @@ namespace ExpoCanina
             // through the control tree, so each is disposed here. Clearing the panel first keeps
             // base.Dispose from reaching the shown page again.
             panel_Container.Controls.Clear();
-            foreach (WizardPage wP in WizardPages)
+            foreach (WizardPage page in WizardPages)
             {
-                if (wP != null)
+                if (page != null)
                 {
-                    wP.Dispose();
+                    page.Dispose();
                 }
             }
             WizardPages.Clear();
@@ -252,9 +251,9 @@ namespace ExpoCanina
 
         private void button_Cancel_Click(Object sender, EventArgs e)
         {
-            WizardPage wzpg = GetCurrentPage();
+            WizardPage currentPage = GetCurrentPage();
             // The page may refuse cancellation, and then the host is not told.
-            if (!wzpg.ButtonAnnullaPressed())
+            if (!currentPage.ButtonAnnullaPressed())
             {
                 return;
             }
@@ -272,9 +271,9 @@ namespace ExpoCanina
                 return;
             }
 
-            WizardPage wzpg = GetCurrentPage();
+            WizardPage currentPage = GetCurrentPage();
             // The page can veto leaving it by returning false. Then nothing moves.
-            if (!wzpg.ButtonPrevPressed())
+            if (!currentPage.ButtonPrevPressed())
             {
                 return;
             }
@@ -293,10 +292,10 @@ namespace ExpoCanina
             else
             {
                 string pgName = button_Previous.Tag.ToString();
-                WizardPage wPg = GetPageByName(pgName);
-                if (wPg != null)
+                WizardPage page = GetPageByName(pgName);
+                if (page != null)
                 {
-                    newpage = wPg;
+                    newpage = page;
                 }
             }
 
@@ -314,9 +313,9 @@ namespace ExpoCanina
                 return;
             }
 
-            WizardPage wzpg = GetCurrentPage();
+            WizardPage currentPage = GetCurrentPage();
             // The page can veto leaving it by returning false. Then nothing moves.
-            if (!wzpg.ButtonNextPressed())
+            if (!currentPage.ButtonNextPressed())
             {
                 return;
             }
@@ -335,10 +334,10 @@ namespace ExpoCanina
             else
             {
                 string pgName = button_Next.Tag.ToString();
-                WizardPage wPg = GetPageByName(pgName);
-                if (wPg != null)
+                WizardPage page = GetPageByName(pgName);
+                if (page != null)
                 {
-                    newpage = wPg;
+                    newpage = page;
                 }
             }
 
@@ -349,9 +348,9 @@ namespace ExpoCanina
         }
         private void button_Finish_Click(Object sender, EventArgs e)
         {
-            WizardPage wzpg = GetCurrentPage();
+            WizardPage currentPage = GetCurrentPage();
             // The page may refuse to finish, and then the host is not told.
-            if (!wzpg.ButtonFinishPressed())
+            if (!currentPage.ButtonFinishPressed())
             {
                 return;
             }
@@ -458,9 +457,9 @@ namespace ExpoCanina
             wizardPage.ButtonIndietroVisible_Event += new WizardPage.ButtonIndietroVisible_Delegate(wizardPage_ButtonIndietroVisible_Event);
             wizardPage.ButtonIndietroEnabled_Event += new WizardPage.ButtonIndietroEnabled_Delegate(wizardPage_ButtonIndietroEnabled_Event);
             wizardPage.ButtonFineVisible_Event += new WizardPage.ButtonFineVisible_Delegate(wizardPage_ButtonFineVisible_Event);
-            wizardPage.ButtonFineEnabled_Event += new WizardPage.PushButtonFineEnabled_Delegate(wizardPage_ButtonFineEnabled_Event);
+            wizardPage.ButtonFineEnabled_Event += new WizardPage.ButtonFineEnabled_Delegate(wizardPage_ButtonFineEnabled_Event);
             wizardPage.ButtonAvantiVisible_Event += new WizardPage.ButtonAvantiVisible_Delegate(wizardPage_ButtonAvantiVisible_Event);
-            wizardPage.ButtonAvantiEnabled_Event += new WizardPage.PushButtonAvantiEnabled_Delegate(wizardPage_ButtonAvantiEnabled_Event);
+            wizardPage.ButtonAvantiEnabled_Event += new WizardPage.ButtonAvantiEnabled_Delegate(wizardPage_ButtonAvantiEnabled_Event);
             wizardPage.ButtonAnnullaVisible_Event += new WizardPage.ButtonAnnullaVisible_Delegate(wizardPage_ButtonAnnullaVisible_Event);
             wizardPage.ButtonAnnullaEnabled_Event += new WizardPage.ButtonAnnullaEnabled_Delegate(wizardPage_ButtonAnnullaEnabled_Event);
 
@@ -470,13 +469,13 @@ namespace ExpoCanina
         private WizardPage GetPageByName(string name)
         {
             // The first page with a matching name wins. Null means no page has that name.
-            foreach (WizardPage wp in this.WizardPages)
+            foreach (WizardPage page in this.WizardPages)
             {
-                if (wp != null)
+                if (page != null)
                 {
-                    if (wp.Name == name)
+                    if (page.Name == name)
                     {
-                        return wp;
+                        return page;
                     }
                 }
             }
@@ -497,13 +496,13 @@ namespace ExpoCanina
         /// reading Controls[0]. The page must be added before GetCurrentPageIndex runs, since the
         /// index is read back from the panel.
         /// </summary>
-        private void SetCurrentPage(WizardPage wzpg)
+        private void SetCurrentPage(WizardPage currentPage)
         {
             panel_Container.Controls.Clear();
-            if (wzpg != null)
+            if (currentPage != null)
             {
-                wzpg.Dock = DockStyle.Fill;
-                panel_Container.Controls.Add(wzpg);
+                currentPage.Dock = DockStyle.Fill;
+                panel_Container.Controls.Add(currentPage);
                 int index = GetCurrentPageIndex();
 
                 if (index == 0)
@@ -537,7 +536,7 @@ namespace ExpoCanina
 
                 // Runs after the default button states above, so any button event the page raises
                 // while activating overrides them.
-                wzpg.ActivationNotify();
+                currentPage.ActivationNotify();
             }
         }
 

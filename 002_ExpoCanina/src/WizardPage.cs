@@ -13,8 +13,8 @@ namespace ExpoCanina
 
       public delegate void ButtonAnnullaEnabled_Delegate(bool enabled, UserControl sender);
       public delegate void ButtonIndietroEnabled_Delegate(bool enabled, UserControl sender);
-      public delegate void PushButtonAvantiEnabled_Delegate(bool enabled, UserControl sender);
-      public delegate void PushButtonFineEnabled_Delegate(bool enabled, UserControl sender);
+      public delegate void ButtonAvantiEnabled_Delegate(bool enabled, UserControl sender);
+      public delegate void ButtonFineEnabled_Delegate(bool enabled, UserControl sender);
       public delegate void ButtonAnnullaVisible_Delegate(bool visible, UserControl sender);
       public delegate void ButtonIndietroVisible_Delegate(bool visible, UserControl sender);
       public delegate void ButtonAvantiVisible_Delegate(bool visible, UserControl sender);
@@ -57,7 +57,7 @@ namespace ExpoCanina
             ButtonIndietroEnabled_Event(enabled, sender);
       }
 
-      public event PushButtonAvantiEnabled_Delegate ButtonAvantiEnabled_Event;
+      public event ButtonAvantiEnabled_Delegate ButtonAvantiEnabled_Event;
 
       protected void ButtonAvantiEnabled_EventInvoke(bool enabled, UserControl sender)
       {
@@ -65,7 +65,7 @@ namespace ExpoCanina
             ButtonAvantiEnabled_Event(enabled, sender);
       }
 
-      public event PushButtonFineEnabled_Delegate ButtonFineEnabled_Event;
+      public event ButtonFineEnabled_Delegate ButtonFineEnabled_Event;
 
       protected void ButtonFineEnabled_EventInvoke(bool enabled, UserControl sender)
       {

@@ -532,16 +532,14 @@ namespace ExpoCanina
         {
             // A null filling object passes the cast and is ignored by SetGui. Any other type than
             // ReportWizardData throws InvalidCastException here.
-            object o = GetFillingObjectReference_EventInvoke (this);
-            ReportWizardData wd = (ReportWizardData) o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
 
             SetGui (wd);
         }
 
         public override bool ButtonPrevPressed()
         {
-            object o = GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             // The selection is saved without validation, so going back is never blocked, even with
             // no dog chosen.
             GetGui(wd);
@@ -550,8 +548,7 @@ namespace ExpoCanina
 
         public override void Reset ()
         {
-            object o = GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData) o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             // Reloads the list from the owner currently stored in the wizard data, the same as on
             // activation.
             SetGui (wd);
@@ -559,8 +556,7 @@ namespace ExpoCanina
 
         public override bool ButtonNextPressed()
         {
-            object o = GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             // GetGui must run before the check, because the check reads wd.Cane rather than the
             // control. If GetCane throws, wd.Cane keeps whatever value it held before.
             GetGui (wd);
@@ -577,8 +573,7 @@ namespace ExpoCanina
 
         public override bool ButtonFinishPressed()
         {
-            object o = GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             // Unlike Next, Finish saves the selection but accepts a null Cane.
             GetGui (wd);
             return true;

@@ -606,18 +606,16 @@ namespace ExpoCanina
 			//
 			// rowset
 			//
-			object oData = this.GetFillingObjectReference_EventInvoke(this);
 			// A null reference casts through as null and SetGui ignores it. An object of any other
 			// type makes this cast throw InvalidCastException.
-			ReportWizardDataGiudici wd = (ReportWizardDataGiudici) oData;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
 			this.SetGui(wd);
 
 		}
 		public override bool ButtonPrevPressed()
 		{
-			object oData = this.GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici wd = (ReportWizardDataGiudici) oData;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
 			// dati
 			this.GetGui(wd);
@@ -631,16 +629,14 @@ namespace ExpoCanina
 		/// </summary>
 		public override void Reset()
 		{
-			object oData = this.GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici wd = (ReportWizardDataGiudici) oData;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
 			this.SetGui(wd);
 		}
 		public override bool ButtonNextPressed()
 		{
 
-			object oData = this.GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici wd = (ReportWizardDataGiudici) oData;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
 			// dati
 			this.GetGui(wd);
@@ -651,8 +647,7 @@ namespace ExpoCanina
 		public override bool ButtonFinishPressed()
 		{
 
-			object oData = this.GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici wd = (ReportWizardDataGiudici) oData;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
 			// dati
 			this.GetGui(wd);

@@ -587,14 +587,11 @@ namespace ExpoCanina
 
 		public override void ActivationNotify()
 		{
-			object		o;
-
 			// The settings object is requested through the wizard event on every call. The cast
 			// throws if it is another type, and lets null through.
-			o = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici 	file = (ReportWizardDataGiudici)o;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
-			SetGui(file);
+			SetGui(wd);
 		}
 
 		/// <summary>
@@ -603,12 +600,9 @@ namespace ExpoCanina
 		/// </summary>
 		public override bool ButtonPrevPressed()
 		{
-			object		o;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
-			o = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici 	file = (ReportWizardDataGiudici)o;
-
-			GetGui(file);
+			GetGui(wd);
 
 			return true;
 		}
@@ -619,11 +613,9 @@ namespace ExpoCanina
 		/// </summary>
 		public override void Reset()
 		{
-			object		o;
-			o = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici 	file = (ReportWizardDataGiudici)o;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
-			SetGui(file);
+			SetGui(wd);
 		}
 
 		/// <summary>
@@ -632,16 +624,13 @@ namespace ExpoCanina
 		/// </summary>
 		public override bool ButtonNextPressed()
 		{
-			object		o;
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
 
-			o = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici 	file = (ReportWizardDataGiudici)o;
-
-			GetGui(file);
+			GetGui(wd);
 
 			// GetGui has just run, so this checks the judge read from the control now, not an
 			// older value. Returning false keeps the user on this step.
-			if(file.Giudice == null)
+			if(wd.Giudice == null)
 			{
 				System.Windows.Forms.MessageBox.Show("Selezionare un giudice", "Attenzione", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation);
 				return false;
@@ -655,10 +644,8 @@ namespace ExpoCanina
 		/// </summary>
 		public override bool ButtonFinishPressed()
 		{
-			object		o;
-			o = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardDataGiudici 	file = (ReportWizardDataGiudici)o;
-			GetGui(file);
+			ReportWizardDataGiudici wd = (ReportWizardDataGiudici)GetFillingObjectReference_EventInvoke(this);
+			GetGui(wd);
 			return true;
 		}
 

@@ -43,9 +43,7 @@ namespace ExpoCanina
         /// </summary>
         public override void ActivationNotify()
         {
-            object o =
-                GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             SetGui(wd);
         }
         /// <summary>
@@ -54,17 +52,13 @@ namespace ExpoCanina
         /// </summary>
         public override bool ButtonPrevPressed()
         {
-            object o =
-                GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             GetGui(wd);
             return true;
         }
         public override void Reset()
         {
-            object o =
-                GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             SetGui(wd);
         }
         /// <summary>
@@ -75,9 +69,7 @@ namespace ExpoCanina
         /// </summary>
         public override bool ButtonNextPressed()
         {
-            object o =
-                GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             GetGui(wd);
             if (wd.Cane == null)
             {
@@ -93,9 +85,7 @@ namespace ExpoCanina
         /// </summary>
         public override bool ButtonFinishPressed()
         {
-            object o =
-                GetFillingObjectReference_EventInvoke(this);
-            ReportWizardData wd = (ReportWizardData)o;
+            ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
             GetGui(wd);
             return true;
         }

@@ -47,24 +47,21 @@ namespace ExpoCanina
 			// Fetches the shared object again on each activation rather than using
 			// _ReportWizardData, so changes made by other pages are picked up. The cast throws if
 			// the filling object is not a ReportWizardData.
-			Object obj = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardData wd = (ReportWizardData)obj;
+			ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
 			SetGui(wd);
 		}
 		public override bool ButtonPrevPressed()
 		{
 			// Stores the current selection even when going back, and always returns true, so
 			// leaving backwards never needs an owner.
-			Object obj = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardData wd = (ReportWizardData)obj;
+			ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
 			GetGui(wd);
 			return true;
 		}
 		public override void Reset()
 		{
 			// Reset reloads the page from the shared data, as activation does.
-			Object obj = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardData wd = (ReportWizardData)obj;
+			ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
 			SetGui(wd);
 		}
 		#region event
@@ -74,8 +71,7 @@ namespace ExpoCanina
 			
 						// GetGui must run before the null check so the check sees the owner
 						// selected now, not one stored by an earlier visit.
-						Object obj = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardData wd = (ReportWizardData)obj;
+			ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
 			GetGui(wd);
 
 
@@ -92,8 +88,7 @@ namespace ExpoCanina
 		public override bool ButtonFinishPressed()
 		{
 			// Finish saves the selection but, unlike Next, does not require an owner.
-			Object obj = GetFillingObjectReference_EventInvoke(this);
-			ReportWizardData wd = (ReportWizardData)obj;
+			ReportWizardData wd = (ReportWizardData)GetFillingObjectReference_EventInvoke(this);
 			GetGui(wd);
 			return true;
 		}

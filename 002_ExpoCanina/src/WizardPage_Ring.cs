@@ -102,8 +102,8 @@ namespace ExpoCanina {
 			// The data object is fetched from the wizard on every notification rather than taken
 			// from _ReportWizardData. The cast assumes the wizard supplies a ReportWizardDataRing;
 			// any other type throws InvalidCastException.
-			ReportWizardDataRing WizardData = (ReportWizardDataRing) GetFillingObjectReference_EventInvoke(this);
-			SetGui(WizardData);
+			ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
+			SetGui(wd);
 		}
 
 		/// <summary>
@@ -111,16 +111,16 @@ namespace ExpoCanina {
 		/// chosen.
 		/// </summary>
 		public override bool ButtonPrevPressed() {
-			ReportWizardDataRing WizardData = (ReportWizardDataRing) GetFillingObjectReference_EventInvoke(this);
-			GetGui(WizardData);
+			ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
+			GetGui(wd);
 			return true;
 		}
 		/// <summary>
 		/// Reset reloads the page from the wizard's data object, the same as activation.
 		/// </summary>
 		public override void Reset() {
-			ReportWizardDataRing WizardData = (ReportWizardDataRing) GetFillingObjectReference_EventInvoke(this);
-			SetGui(WizardData);
+			ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
+			SetGui(wd);
 		}
 
 		/// <summary>
@@ -128,9 +128,9 @@ namespace ExpoCanina {
 		/// control's current choice. Returning false keeps the wizard on this page.
 		/// </summary>
 		public override bool ButtonNextPressed() {
-			ReportWizardDataRing WizardData = (ReportWizardDataRing) GetFillingObjectReference_EventInvoke(this);
-			GetGui(WizardData);
-			if (WizardData.Ring==null) {
+			ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
+			GetGui(wd);
+			if (wd.Ring==null) {
 				MessageBox.Show("Selezionare un ring","Attenzione",MessageBoxButtons.OK,MessageBoxIcon.Warning);
 				return false;
 			}
@@ -140,8 +140,8 @@ namespace ExpoCanina {
 		/// Finish stores the selection without the ring check that Next applies.
 		/// </summary>
 		public override bool ButtonFinishPressed() {
-			ReportWizardDataRing WizardData = (ReportWizardDataRing) GetFillingObjectReference_EventInvoke(this);
-			GetGui(WizardData);
+			ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
+			GetGui(wd);
 			return true;
 		}
 		#endregion

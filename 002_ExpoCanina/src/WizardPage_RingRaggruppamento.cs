@@ -599,10 +599,8 @@ namespace ExpoCanina
     {
       // The cast throws InvalidCastException if the handler returns any other type; a null result
       // passes the cast and reaches SetGui.
-      object myObj = this.GetFillingObjectReference_EventInvoke(this);
-
       // Should be a ReportWizardDataRing object after handler's invocation completed
-      ReportWizardDataRing wd = (ReportWizardDataRing)myObj;
+      ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
 
       // Set GUI with the found data
       this.SetGui(wd);
@@ -610,10 +608,8 @@ namespace ExpoCanina
 
     public override bool ButtonPrevPressed()
     {
-      object myObj = this.GetFillingObjectReference_EventInvoke(this);
-
       // Should be a ReportWizardDataRing object after handler's invocation completed
-      ReportWizardDataRing wd = (ReportWizardDataRing)myObj;
+      ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
 
       // Keep GUI changes for eventual future uses of the ReportWizardData object
       this.GetGui(wd);
@@ -627,10 +623,8 @@ namespace ExpoCanina
     /// </summary>
     public override void Reset()
     {
-      object myObj = this.GetFillingObjectReference_EventInvoke(this);
-
       // Should be a ReportWizardDataRing object after handler's invocation completed
-      ReportWizardDataRing wd = (ReportWizardDataRing)myObj;
+      ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
 
       // Set GUI with the found data
       this.SetGui(wd);
@@ -638,10 +632,8 @@ namespace ExpoCanina
 
     public override bool ButtonNextPressed()
     {
-      object myObj = this.GetFillingObjectReference_EventInvoke(this);
-
       // Should be a ReportWizardDataRing object after handler's invocation completed
-      ReportWizardDataRing wd = (ReportWizardDataRing)myObj;
+      ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
 
       // Get GUI data and save it into the ReportWizardData object
       this.GetGui(wd);
@@ -652,10 +644,8 @@ namespace ExpoCanina
 
     public override bool ButtonFinishPressed()
     {
-      object myObj = this.GetFillingObjectReference_EventInvoke(this);
-
       // Should be a ReportWizardDataRing object after handler's invocation completed
-      ReportWizardDataRing wd = (ReportWizardDataRing)myObj;
+      ReportWizardDataRing wd = (ReportWizardDataRing)GetFillingObjectReference_EventInvoke(this);
 
       // Get GUI data and save it into the ReportWizardData object
       this.GetGui(wd);
