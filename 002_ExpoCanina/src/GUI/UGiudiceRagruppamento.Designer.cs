@@ -134,7 +134,7 @@ namespace ExpoCanina.GUI
             this.Controls.Add(this.panel1);
             this.Name = "UGiudiceRagruppamento";
             this.Size = new System.Drawing.Size(781, 356);
-            this.Load += new System.EventHandler(this.UProprietari_Load);
+            this.Load += new System.EventHandler(this.UGiudiceRagruppamento_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);

@@ -38,7 +38,7 @@ namespace ExpoCanina.GUI
             }
         }
 
-        private void UProprietari_Load(object sender, EventArgs e)
+        private void UGiudiceRagruppamento_Load(object sender, EventArgs e)
         {
             // Fills the list before any judge is set. Any failure while loading is ignored here.
             try { LoadList(); } catch { }
@@ -202,7 +202,7 @@ namespace ExpoCanina.GUI
             {
                 // A null group reloads the list instead of setting buttons, which both stay
                 // disabled.
-                UProprietari_Load(null, null);
+                UGiudiceRagruppamento_Load(null, null);
             }
             else
             {

@@ -276,7 +276,7 @@ namespace ExpoCanina.GUI
             this.Controls.Add(this.panel1);
             this.Name = "UGruppi";
             this.Size = new Size(781, 482);
-            this.Load += new EventHandler(this.UProprietari_Load);
+            this.Load += new EventHandler(this.UGruppi_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);
@@ -286,7 +286,7 @@ namespace ExpoCanina.GUI
 
         #region Control Handlers
 
-        private void UProprietari_Load(object sender, EventArgs e)
+        private void UGruppi_Load(object sender, EventArgs e)
         {
             this.button_Inserisci.Enabled = false;
             this.button_Delete.Enabled = false;
@@ -458,7 +458,7 @@ namespace ExpoCanina.GUI
                          GruppiHandler.Insert(_gruppo);
                     }
                     
-                    UProprietari_Load(null, null);
+                    UGruppi_Load(null, null);
                 }
             }
         }
@@ -494,7 +494,7 @@ namespace ExpoCanina.GUI
                                 GruppiHandler.Insert(_gruppo);
                             }
                    
-                            UProprietari_Load(null, null);
+                            UGruppi_Load(null, null);
                         }
                     }
                 }
@@ -513,7 +513,7 @@ namespace ExpoCanina.GUI
                         GruppiHandler.Delete(gruppo);
                     }
 
-                    UProprietari_Load(null, null);
+                    UGruppi_Load(null, null);
                 }
             }
         }
@@ -556,7 +556,7 @@ namespace ExpoCanina.GUI
 
                     }
                 }
-                UProprietari_Load(null, null);
+                UGruppi_Load(null, null);
             }
         }
 

@@ -229,7 +229,7 @@ namespace ExpoCanina.GUI
             this.Controls.Add(this.containerListView1);
             this.Name = "UPrimaVotazione";
             this.Size = new System.Drawing.Size(1009, 482);
-            this.Load += new System.EventHandler(this.UPrimaVotazioneGenerator_Load);
+            this.Load += new System.EventHandler(this.UPrimaVotazione_Load);
             this.panel_Working.ResumeLayout(false);
             this.ResumeLayout(false);
 

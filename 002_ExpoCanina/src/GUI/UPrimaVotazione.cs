@@ -34,7 +34,7 @@ namespace ExpoCanina.GUI
         /// Any exception while loading is swallowed, which leaves the tree empty or partly filled
         /// with no message shown.
         /// </summary>
-        private void UPrimaVotazioneGenerator_Load(object sender, EventArgs e)
+        private void UPrimaVotazione_Load(object sender, EventArgs e)
         {
             try
             {

@@ -123,7 +123,7 @@ namespace ExpoCanina.GUI
             this.Controls.Add(this.panel1);
             this.Name = "URingRagruppamento";
             this.Size = new System.Drawing.Size(781, 356);
-            this.Load += new System.EventHandler(this.UProprietari_Load);
+            this.Load += new System.EventHandler(this.URingRagruppamento_Load);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             this.ResumeLayout(false);

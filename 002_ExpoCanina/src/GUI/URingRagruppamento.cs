@@ -32,7 +32,7 @@ namespace ExpoCanina.GUI
                 }
             }
         }
-        private void UProprietari_Load(object sender, EventArgs e)
+        private void URingRagruppamento_Load(object sender, EventArgs e)
         {
             // Any exception is swallowed so the control still loads. The list may then be empty or
             // partial, because it is cleared first.
@@ -184,7 +184,7 @@ namespace ExpoCanina.GUI
             button_Rimuovi.Enabled = false;
             if (raggruppamento == null)
             {
-                UProprietari_Load(null, null);
+                URingRagruppamento_Load(null, null);
                 return;
             }
             if (raggruppamento.Ring != null && raggruppamento.Ring.Nome != null && raggruppamento.Ring.Nome != string.Empty && raggruppamento.Ring.ID != null)

@@ -148,8 +148,8 @@ namespace ExpoCanina.Output
                         // initialise it itself.
                         if (!myRazzaSesso.sessoCategoria.ContainsKey(razza.ID))
                         {
-                            SessoCategoria sesssoCategoria = new SessoCategoria();
-                            myRazzaSesso.sessoCategoria.Add(razza.ID, sesssoCategoria);
+                            SessoCategoria sessoCategoria = new SessoCategoria();
+                            myRazzaSesso.sessoCategoria.Add(razza.ID, sessoCategoria);
                         }
                         SessoCategoria mySessoCategoria = myRazzaSesso.sessoCategoria[razza.ID];
                         // "M" and "F" are always added, so both sexes are present even with no

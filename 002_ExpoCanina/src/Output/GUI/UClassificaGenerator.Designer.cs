@@ -281,7 +281,7 @@ namespace ExpoCanina.Output.GUI
             this.Controls.Add(this.panel_Options);
             this.Name = "UClassificaGenerator";
             this.Size = new System.Drawing.Size(918, 677);
-            this.Load += new System.EventHandler(this.UPrimaVotazioneGenerator_Load);
+            this.Load += new System.EventHandler(this.UClassificaGenerator_Load);
             this.panel_Options.ResumeLayout(false);
             this.panel_Options.PerformLayout();
             this.panel_Working.ResumeLayout(false);

@@ -8,7 +8,7 @@ namespace ExpoCanina.Output.GUI
     public partial class UClassificaGenerator : UserControl
     {
         private String _fileName = "";
-        private int _lastSelctedItem = -1;
+        private int _lastSelectedItem = -1;
         private bool _openProgram;
         private bool _needSave;
         public UClassificaGenerator()
@@ -21,7 +21,7 @@ namespace ExpoCanina.Output.GUI
         private void containerListView1_SelectedItemsChanged(object sender, System.EventArgs e)
         {
         }
-        private void UPrimaVotazioneGenerator_Load(object sender, System.EventArgs e)
+        private void UClassificaGenerator_Load(object sender, System.EventArgs e)
         {
             try
             {
@@ -297,7 +297,7 @@ namespace ExpoCanina.Output.GUI
                 int n = listView1.SelectedIndices[0];
                 // Clicking the already loaded item does not reload it, so its unsaved edits stay
                 // on screen.
-                if (n != _lastSelctedItem)
+                if (n != _lastSelectedItem)
                 {
                     if (_needSave)
                     {
@@ -307,7 +307,7 @@ namespace ExpoCanina.Output.GUI
                         {
                             foreach (ListViewItem lit in listView1.Items)
                             {
-                                if (lit.Index == _lastSelctedItem)
+                                if (lit.Index == _lastSelectedItem)
                                 {
                                     lit.Selected = true;
                                 }
@@ -322,9 +322,9 @@ namespace ExpoCanina.Output.GUI
                     }
                     else
                     {
-                        _lastSelctedItem = n;
+                        _lastSelectedItem = n;
                     }
-                    _lastSelctedItem = n;
+                    _lastSelectedItem = n;
                     // Save runs before the panel is cleared, while the current ranking controls
                     // still hold their values.
                     Save();
@@ -336,11 +336,11 @@ namespace ExpoCanina.Output.GUI
                         // The controls are copied to an array first, because removing them while
                         // enumerating panel_Items.Controls would break the enumeration.
                         Control[] controlsToRemove = new Control[panel_Items.Controls.Count];
-                        int nn = 0;
+                        int index = 0;
                         foreach (Control control in panel_Items.Controls)
                         {
-                            controlsToRemove[nn] = control;
-                            nn++;
+                            controlsToRemove[index] = control;
+                            index++;
 
                         }
                         // The ranking is fetched before the old controls are removed, so if the
@@ -367,11 +367,11 @@ namespace ExpoCanina.Output.GUI
                         {
                             label_Raggruppamento.Text = "BEST IN SHOW";
                             Control[] controlsToRemove = new Control[panel_Items.Controls.Count];
-                            int nn = 0;
+                            int index = 0;
                             foreach (Control control in panel_Items.Controls)
                             {
-                                controlsToRemove[nn] = control;
-                                nn++;
+                                controlsToRemove[index] = control;
+                                index++;
 
                             }
                             // Best in Show is fetched with the flag set to true and is read from

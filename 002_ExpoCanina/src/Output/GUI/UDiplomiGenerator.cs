@@ -79,7 +79,7 @@ namespace ExpoCanina.Output.GUI
         /// Any failure while building the list is swallowed here, so the panel can show an empty or
         /// partly filled tree instead of an error.
         /// </summary>
-        private void UPrimaVotazioneGenerator_Load(object sender, EventArgs e)
+        private void UDiplomiGenerator_Load(object sender, EventArgs e)
         {
             try
             {
@@ -1103,7 +1103,7 @@ namespace ExpoCanina.Output.GUI
             this.Controls.Add(this.containerListView1);
             this.Name = "UDiplomiGenerator";
             this.Size = new System.Drawing.Size(595, 440);
-            this.Load += new System.EventHandler(this.UPrimaVotazioneGenerator_Load);
+            this.Load += new System.EventHandler(this.UDiplomiGenerator_Load);
             this.panel_Options.ResumeLayout(false);
             this.panel_Options.PerformLayout();
             this.panel_Working.ResumeLayout(false);
