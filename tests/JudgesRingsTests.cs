@@ -89,7 +89,7 @@ namespace ExpoCanina.Tests
             FormMain main = Ui.StartInTrial();
             Ui.Answering(() => Ui.Element(main, GraphicWizardElements.RingExpo), form =>
             {
-                ReportWizardRing wizard = ((FormWizardRing)form).reportWizardGiudici1;
+                ReportWizardRing wizard = ((FormWizardRing)form).reportWizardRing1;
                 Ui.Find<Button>(wizard, "button_Next").PerformClick();
                 Control page = Ui.Page(wizard);
                 Ui.Insert(page);

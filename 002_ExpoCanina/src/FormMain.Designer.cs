@@ -115,7 +115,7 @@ namespace ExpoCanina
             this.visualizzaDatiToolStripMenuItem.Name = "visualizzaDatiToolStripMenuItem";
             this.visualizzaDatiToolStripMenuItem.Size = new System.Drawing.Size(147, 22);
             this.visualizzaDatiToolStripMenuItem.Text = "Visualizza dati";
-            this.visualizzaDatiToolStripMenuItem.Click += new System.EventHandler(this.visualizzaDatiToolStripMenuItem_Click_1);
+            this.visualizzaDatiToolStripMenuItem.Click += new System.EventHandler(this.visualizzaDatiToolStripMenuItem_Click);
             // 
             // registraToolStripMenuItem
             // 

@@ -164,24 +164,24 @@ namespace ExpoCanina
         }
 
         /// <summary>
-        /// Follows the same pattern as Iscrizioni, using the control named reportWizardGiudici1 on
+        /// Follows the same pattern as Iscrizioni, using the control named reportWizardRing1 on
         /// FormWizardRing.
         /// </summary>
         private void Ring()
         {
             _formWizardRing = new FormWizardRing();
             ReportWizardDataRing reportWizardData = new ReportWizardDataRing();
-            _formWizardRing.reportWizardGiudici1.CancelWizardEvent += new ReportWizardRing.CancelWizardDelegate(reportWizardRing1_CancelWizardEvent);
-            _formWizardRing.reportWizardGiudici1.FinishWizardEvent += new ReportWizardRing.FinishWizardDelegate(reportWizardRing1_FinishWizardEvent);
-            _formWizardRing.reportWizardGiudici1.PagesObject = reportWizardData;
-            _formWizardRing.reportWizardGiudici1.Reset(false);
+            _formWizardRing.reportWizardRing1.CancelWizardEvent += new ReportWizardRing.CancelWizardDelegate(reportWizardRing1_CancelWizardEvent);
+            _formWizardRing.reportWizardRing1.FinishWizardEvent += new ReportWizardRing.FinishWizardDelegate(reportWizardRing1_FinishWizardEvent);
+            _formWizardRing.reportWizardRing1.PagesObject = reportWizardData;
+            _formWizardRing.reportWizardRing1.Reset(false);
             _formWizardRing.ShowDialog();
             _formWizardRing.Dispose();
         }
 
         private void reportWizardRing1_FinishWizardEvent()
         {
-            ReportWizardDataRing reportWizardData = (ReportWizardDataRing)this._formWizardRing.reportWizardGiudici1.PagesObject;
+            ReportWizardDataRing reportWizardData = (ReportWizardDataRing)this._formWizardRing.reportWizardRing1.PagesObject;
             this._formWizardRing.Close();
             this._formWizardRing.Dispose();
         }
@@ -371,7 +371,7 @@ namespace ExpoCanina
         /// Copies the current serial, name and society into a SerializableInfos so the details
         /// dialog can show them.
         /// </summary>
-        private void Callregistration()
+        private void CallRegistration()
         {
             Trial.SerializableInfos serializableInfos = new ExpoCanina.Trial.SerializableInfos();
             serializableInfos.Serial = ExpoCanina.Commons.StaticCommons.Trial.Serial;
@@ -395,9 +395,9 @@ namespace ExpoCanina
             CheckRegistration();
         }
 
-        private void visualizzaDatiToolStripMenuItem_Click_1(object sender, EventArgs e)
+        private void visualizzaDatiToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Callregistration();
+            CallRegistration();
         }
 
         /// <summary>

@@ -5,11 +5,11 @@ namespace ExpoCanina
     /// </summary>
     public class FormWizardRing : FormHost
     {
-        public ReportWizardRing reportWizardGiudici1 = new ReportWizardRing();
+        public ReportWizardRing reportWizardRing1 = new ReportWizardRing();
 
         public FormWizardRing()
         {
-            Host(reportWizardGiudici1, "Ring e raggruppamenti");
+            Host(reportWizardRing1, "Ring e raggruppamenti");
         }
     }
 }
