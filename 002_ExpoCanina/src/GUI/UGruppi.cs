@@ -256,7 +256,7 @@ namespace ExpoCanina.GUI
             this.button_InsertGruppoSel.TabIndex = 31;
             this.button_InsertGruppoSel.Text = "Inserisci in gruppo selezionato";
             this.button_InsertGruppoSel.UseVisualStyleBackColor = true;
-            this.button_InsertGruppoSel.Click += new EventHandler(this.button1_Click);
+            this.button_InsertGruppoSel.Click += new EventHandler(this.button_InsertGruppoSel_Click);
             // 
             // button_DeleteIscrizione
             // 
@@ -463,7 +463,7 @@ namespace ExpoCanina.GUI
             }
         }
 
-        private void button1_Click(object sender, EventArgs e)
+        private void button_InsertGruppoSel_Click(object sender, EventArgs e)
         {
             if (containerListView1.SelectedItems.Count == 1)
             {

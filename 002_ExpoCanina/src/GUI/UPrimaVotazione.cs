@@ -102,14 +102,14 @@ namespace ExpoCanina.GUI
         private ComboBox GetGiudizioComboBox(Giudizio giudizio, Iscrizione tag)
         {
             ComboBox result = new ComboBox();
-            foreach (Giudizio pos in _Giudizi)
+            foreach (Giudizio item in _Giudizi)
             {
-                result.Items.Add(pos);
+                result.Items.Add(item);
                 // As with placings, an unmatched ID leaves the box empty and the entry's Giudizio
                 // becomes null on save.
-                if (pos.ID == giudizio.ID)
+                if (item.ID == giudizio.ID)
                 {
-                    result.SelectedItem = pos;
+                    result.SelectedItem = item;
                 }
             }
             result.Tag = tag;
@@ -122,14 +122,12 @@ namespace ExpoCanina.GUI
         private Giudizio GetGiudizioComboBox(ComboBox item)
         {
             // Returns null when nothing is selected.
-            Giudizio result = item.SelectedItem as Giudizio;
-            return result;
+            return item.SelectedItem as Giudizio;
         }
 
         private Posizione GetPosizioneComboBox(ComboBox item)
         {
-            Posizione result = item.SelectedItem as Posizione;
-            return result;
+            return item.SelectedItem as Posizione;
         }
 
         /// <summary>
@@ -137,8 +135,7 @@ namespace ExpoCanina.GUI
         /// </summary>
         private string GetStringCheckBox(CheckBox item)
         {
-            bool value = item.Checked;
-            if (!value)
+            if (!item.Checked)
             {
                 return "N";
             }

@@ -54,7 +54,7 @@ namespace ExpoCanina.Output.GUI
         private ContainerListViewColumnHeader containerListViewColumnHeader8;
         private ContainerListViewColumnHeader containerListViewColumnHeader9;
         private Button button_SelectAll;
-        private Button buttonDeselectAll;
+        private Button button_DeselectAll;
         private Button button_AddCategory;
         private CheckBox checkBox_BestShow;
         private CheckBox checkBox_PrimoRag;
@@ -596,7 +596,7 @@ namespace ExpoCanina.Output.GUI
         /// Unticks the same set of entries that Select all ticks. "NG" checkboxes are left alone,
         /// and they can only ever be unticked anyway.
         /// </summary>
-        private void buttonDeselectAll_Click(object sender, EventArgs e)
+        private void button_DeselectAll_Click(object sender, EventArgs e)
         {
             foreach (ContainerListViewItem itemG in this.containerListView1.Items)
             {
@@ -774,7 +774,7 @@ namespace ExpoCanina.Output.GUI
             this.containerListViewColumnHeader7 = new Utilities.TreeListViewCtrl.ContainerListViewColumnHeader();
             this.containerListViewColumnHeader8 = new Utilities.TreeListViewCtrl.ContainerListViewColumnHeader();
             this.button_SelectAll = new System.Windows.Forms.Button();
-            this.buttonDeselectAll = new System.Windows.Forms.Button();
+            this.button_DeselectAll = new System.Windows.Forms.Button();
             this.button_AddCategory = new System.Windows.Forms.Button();
             this.checkBox_BestShow = new System.Windows.Forms.CheckBox();
             this.checkBox_PrimoRag = new System.Windows.Forms.CheckBox();
@@ -985,16 +985,16 @@ namespace ExpoCanina.Output.GUI
             this.button_SelectAll.UseVisualStyleBackColor = true;
             this.button_SelectAll.Click += new System.EventHandler(this.button_SelectAll_Click);
             // 
-            // buttonDeselectAll
+            // button_DeselectAll
             // 
-            this.buttonDeselectAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.buttonDeselectAll.Location = new System.Drawing.Point(4, 230);
-            this.buttonDeselectAll.Name = "buttonDeselectAll";
-            this.buttonDeselectAll.Size = new System.Drawing.Size(94, 23);
-            this.buttonDeselectAll.TabIndex = 37;
-            this.buttonDeselectAll.Text = "Deseleziona tutti";
-            this.buttonDeselectAll.UseVisualStyleBackColor = true;
-            this.buttonDeselectAll.Click += new System.EventHandler(this.buttonDeselectAll_Click);
+            this.button_DeselectAll.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.button_DeselectAll.Location = new System.Drawing.Point(4, 230);
+            this.button_DeselectAll.Name = "button_DeselectAll";
+            this.button_DeselectAll.Size = new System.Drawing.Size(94, 23);
+            this.button_DeselectAll.TabIndex = 37;
+            this.button_DeselectAll.Text = "Deseleziona tutti";
+            this.button_DeselectAll.UseVisualStyleBackColor = true;
+            this.button_DeselectAll.Click += new System.EventHandler(this.button_DeselectAll_Click);
             // 
             // button_AddCategory
             // 
@@ -1096,7 +1096,7 @@ namespace ExpoCanina.Output.GUI
             this.Controls.Add(this.checkBox_PrimoRag);
             this.Controls.Add(this.checkBox_BestShow);
             this.Controls.Add(this.button_AddCategory);
-            this.Controls.Add(this.buttonDeselectAll);
+            this.Controls.Add(this.button_DeselectAll);
             this.Controls.Add(this.button_SelectAll);
             this.Controls.Add(this.panel_Working);
             this.Controls.Add(this.panel_Options);
