@@ -10,7 +10,7 @@ using Xunit;
 namespace ExpoCanina.Tests
 {
     /// <summary>
-    /// A fresh copy of the DB.mdb that the build made from 003's script, as the program's
+    /// A fresh copy of the DB.mdb that the build made from the data layer's DB.sql, as the program's
     /// connection string names it, with the handlers' caches emptied.
     /// </summary>
     public static class TestDatabase
