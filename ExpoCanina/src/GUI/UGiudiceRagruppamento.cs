@@ -50,30 +50,30 @@ namespace ExpoCanina.GUI
 
             EXPOCANINA_DataBaseInterop.RaggruppamentiHandler.ResetCache();
 
-            List<EXPOCANINA_DataStructures.RaggruppamentoGiudice> List =
+            List<EXPOCANINA_DataStructures.RaggruppamentoGiudice> raggruppamenti =
                 EXPOCANINA_DataBaseInterop.RaggruppamentiHandler.GetAllRaggruppamentiGiudiceValuesPlusNonAssegnati();
-            if (List != null)
+            if (raggruppamenti != null)
             {
-                foreach (EXPOCANINA_DataStructures.RaggruppamentoGiudice temp in List)
+                foreach (EXPOCANINA_DataStructures.RaggruppamentoGiudice raggruppamento in raggruppamenti)
                 {
                     ListViewItem lviNew = new ListViewItem();
-                    lviNew.Text = temp.Nome;
-                    lviNew.Tag = temp;
+                    lviNew.Text = raggruppamento.Nome;
+                    lviNew.Tag = raggruppamento;
 
                     // A group counts as assigned only when its judge has both a non-empty Nome and
                     // Cognome. A Giudice object lacking either still shows green as free.
-                    if (temp.Giudice != null &&
-                        temp.Giudice.Nome != null &&
-                        temp.Giudice.Nome != String.Empty &&
-                        temp.Giudice.Cognome != null &&
-                        temp.Giudice.Cognome != String.Empty)
+                    if (raggruppamento.Giudice != null &&
+                        raggruppamento.Giudice.Nome != null &&
+                        raggruppamento.Giudice.Nome != String.Empty &&
+                        raggruppamento.Giudice.Cognome != null &&
+                        raggruppamento.Giudice.Cognome != String.Empty)
                     {
-                        lviNew.SubItems.Add(temp.Giudice.Nome + ' ' + temp.Giudice.Cognome);
+                        lviNew.SubItems.Add(raggruppamento.Giudice.Nome + ' ' + raggruppamento.Giudice.Cognome);
                         lviNew.BackColor = Color.Yellow;
 
                         // Red overrides yellow and matches on ID, not name. Two judges with the
                         // same name still get different colours.
-                        if (_Giudice != null && _Giudice.ID == temp.Giudice.ID)
+                        if (_Giudice != null && _Giudice.ID == raggruppamento.Giudice.ID)
                         {
                             lviNew.BackColor = Color.Red;
                         }

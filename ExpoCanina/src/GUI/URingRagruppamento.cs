@@ -49,11 +49,11 @@ namespace ExpoCanina.GUI
 
             // The cache is reset so each reload reads links changed by Associa or Disassocia.
             RaggruppamentiHandler.ResetCache();
-            List<Raggruppamento> Raggruppamenti = RaggruppamentiHandler.GetAllRaggruppamentiValues();
-            if (Raggruppamenti != null)
+            List<Raggruppamento> raggruppamenti = RaggruppamentiHandler.GetAllRaggruppamentiValues();
+            if (raggruppamenti != null)
             {
                 ListViewItem item;
-                foreach (Raggruppamento raggruppamento in Raggruppamenti)
+                foreach (Raggruppamento raggruppamento in raggruppamenti)
                 {
                     item = new ListViewItem();
                     item.Text = raggruppamento.Nome;

@@ -99,12 +99,12 @@ namespace ExpoCanina.Output.GUI
                 containerListView1.Items.Add(giudiceItem);
 
 
-                foreach (string key in rr.RaggruppamentiRazzaCategoria.Keys)
+                foreach (string raggruppamentoKey in rr.RaggruppamentiRazzaCategoria.Keys)
                 {
                     // The dictionary keys are lookup codes, and each one is resolved to its domain
                     // object for the row's Tag and displayed name.
-                    Raggruppamento raggruppamento = ProspettoPrimaVotazioneGiudici.GetRaggruppamento(key);
-                    RazzaSesso rs = rr.RaggruppamentiRazzaCategoria[key];
+                    Raggruppamento raggruppamento = ProspettoPrimaVotazioneGiudici.GetRaggruppamento(raggruppamentoKey);
+                    RazzaSesso rs = rr.RaggruppamentiRazzaCategoria[raggruppamentoKey];
 
                     ContainerListViewItem raggruppamentoItem = new ContainerListViewItem();
 
@@ -120,12 +120,12 @@ namespace ExpoCanina.Output.GUI
                     giudiceItem.Items.Add(raggruppamentoItem);
 
 
-                    foreach (string key2 in rs.sessoCategoria.Keys)
+                    foreach (string razzaKey in rs.sessoCategoria.Keys)
                     {
-                        SessoCategoria sessoCategoria = rs.sessoCategoria[key2];
+                        SessoCategoria sessoCategoria = rs.sessoCategoria[razzaKey];
                         ContainerListViewItem razzaItem = new ContainerListViewItem();
 
-                        razzaItem.Tag = ProspettoPrimaVotazioneGiudici.GetRazza(key2);
+                        razzaItem.Tag = ProspettoPrimaVotazioneGiudici.GetRazza(razzaKey);
                         razzaItem.Height = 16;
 
                         razzaItem.SubItems.Clear();
@@ -135,17 +135,17 @@ namespace ExpoCanina.Output.GUI
 
                         razzaItem.SubItems[0].Text = "";
                         razzaItem.SubItems[1].Text = "";
-                        razzaItem.SubItems[2].Text = ProspettoPrimaVotazioneGiudici.GetRazza(key2).Nome;
+                        razzaItem.SubItems[2].Text = ProspettoPrimaVotazioneGiudici.GetRazza(razzaKey).Nome;
 
                         raggruppamentoItem.Items.Add(razzaItem);
 
-                        foreach (string key3 in sessoCategoria.categorieIscrizioni.Keys)
+                        foreach (string sessoKey in sessoCategoria.categorieIscrizioni.Keys)
                         {
-                            CategoriaIscrizione ci = sessoCategoria.categorieIscrizioni[key3];
+                            CategoriaIscrizione ci = sessoCategoria.categorieIscrizioni[sessoKey];
 
                             ContainerListViewItem sessoItem = new ContainerListViewItem();
 
-                            sessoItem.Tag = ProspettoPrimaVotazioneGiudici.GetSesso(key3);
+                            sessoItem.Tag = ProspettoPrimaVotazioneGiudici.GetSesso(sessoKey);
                             sessoItem.Height = 16;
 
                             sessoItem.SubItems.Clear();
@@ -157,15 +157,15 @@ namespace ExpoCanina.Output.GUI
                             sessoItem.SubItems[0].Text = "";
                             sessoItem.SubItems[1].Text = "";
                             sessoItem.SubItems[2].Text = "";
-                            sessoItem.SubItems[3].Text = ProspettoPrimaVotazioneGiudici.GetSesso(key3).Nome;
+                            sessoItem.SubItems[3].Text = ProspettoPrimaVotazioneGiudici.GetSesso(sessoKey).Nome;
                           
                             razzaItem.Items.Add(sessoItem);
 
-                            foreach (string key4 in ci.IscrizioniPerCategoria.Keys)
+                            foreach (string categoriaKey in ci.IscrizioniPerCategoria.Keys)
                             {
-                                List<Iscrizione> iscrizioni = ci.IscrizioniPerCategoria[key4];
+                                List<Iscrizione> iscrizioni = ci.IscrizioniPerCategoria[categoriaKey];
 
-                                Categoria categoria = ProspettoPrimaVotazioneGiudici.GetCategoria(key4);
+                                Categoria categoria = ProspettoPrimaVotazioneGiudici.GetCategoria(categoriaKey);
 
                                 ContainerListViewItem categoriaItem = new ContainerListViewItem();
 
